@@ -59,7 +59,7 @@ namespace Components.Agenda.GUI
             if (System.IO.File.Exists(Utils.Misc.ApplicationPath.CommandPath + @"\OptionsFiles\language.xml"))
             {
                 CurrentMonth = vLanguage.GetMonthData();
-                vHeader[1].DayNumber = "" + vDateToDisplay.Day + " " + CurrentMonth[vDateToDisplay.Month] + " " + vDateToDisplay.Year;
+                vHeader[1].DayNumber = "" + vDateToDisplay.Day + " " + CurrentMonth[vDateToDisplay.Month-1] + " " + vDateToDisplay.Year;
                 DaysArray = vLanguage.GetDayData();
             }
             else

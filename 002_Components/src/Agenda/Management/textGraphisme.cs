@@ -17,17 +17,6 @@ namespace Components.Agenda.Management
             this.BackColor2 = Color.Silver;
         }
     }
-}
-
-namespace Components.Agenda.GUI
-{
-    public delegate void ClickedOnDayHandler(object sender, DayEventArgs e);
-
-    public delegate void MeetingAskedHandler(object sender, MeetingEventArgs e);
-
-    public delegate void MeetingModificationAskedHandler(object sender, MeetingModificationEventArgs e);
-
-    public delegate void MonthChangedHandler(object sender, MonthEventArgs e);
 
     /// <summary>
     /// Informations d'un rendez-vous
@@ -54,4 +43,11 @@ namespace Components.Agenda.GUI
         MouseScroll = 0,
         ProgrammingScroll = 1
     }
+}
+
+namespace Components.Agenda.GUI
+{
+    public delegate void ClickedOnDayHandler(object sender, DayEventArgs e);
+
+    public delegate void MonthChangedHandler(object sender, MonthEventArgs e);
 }
