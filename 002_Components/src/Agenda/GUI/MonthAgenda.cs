@@ -327,6 +327,10 @@ namespace Components.Agenda.GUI
 
 		private void Event_SizeChanged(object sender, System.EventArgs e)
 		{
+			// Mono auto-scales inside InitializeComponent, before the constructor has built the
+			// header cells and the days; the constructor sizes them itself afterwards.
+			if (vDays == null)
+				return;
 			Redraw(true);
 		}
 
