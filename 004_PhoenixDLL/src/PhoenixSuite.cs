@@ -1,3 +1,5 @@
+namespace PhoenixDLL.Class
+{
 /// <summary>
 /// Enumération utilisé pour stocker le nom des applications de la suite Phoenix
 /// </summary>
@@ -16,4 +18,5 @@ public enum PhoenixSuite
 	/// None stands for no application and must stay the last value.
 	/// </summary>
 	None
+}
 }

@@ -11,6 +11,7 @@ using System.Drawing.Printing;
 using System.Drawing.Text;
 using Components.TypeEditors;
 using Components.TypeEditors.GUI;
+using PhoenixDLL.RegistryConfiguration;
 
 
 namespace PhoenixDLL.Class
@@ -136,7 +137,7 @@ namespace PhoenixDLL.Class
         protected Options()
             : base(ApplicationPath.CommandPath + "\\Options.srz")
         {
-            RegistryManager.ProcessRegistry();
+            new RegistryManager(PhoenixSuite.Phoenix).ProcessRegistry();
         }
 
         protected Options(string _Path) : base(_Path) { }
@@ -161,7 +162,7 @@ namespace PhoenixDLL.Class
         /// </summary>
         public static Options GetInstance()
         {
-            string Path = RegistryManager.Option;
+            string Path = RegistryManager.GetOptionsPath();
 
             if (refOptions == null)
             {
@@ -406,7 +407,7 @@ namespace PhoenixDLL.Class
                     if (vBDPath != value)
                     {
                         vBDPath = value;
-                        RegistryManager.ProcessRegistry();
+                        new RegistryManager(PhoenixSuite.Phoenix).ProcessRegistry();
                         OnOptionChanged();
                         OnRestardNeeded();
                     }
