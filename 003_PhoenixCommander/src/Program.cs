@@ -31,7 +31,7 @@ namespace PhoenixCommander
                 Application.SetCompatibleTextRenderingDefault(false);
 
                 // Applique la configuration de la clé de registre
-                PhoenixDLL.RegistryConfiguration.RegistryManager vRegistryManager = new PhoenixDLL.RegistryConfiguration.RegistryManager(PhoenixSuite.PhXCommander);
+                PhoenixDLL.RegistryConfiguration.RegistryManager vRegistryManager = new PhoenixDLL.RegistryConfiguration.RegistryManager(PhoenixSuite.Phoenix);
                 vRegistryManager.ProcessRegistry();
 
                 vMeetingSet.Path = PhoenixDLL.Class.Options.GetInstance().Path;
@@ -57,7 +57,7 @@ namespace PhoenixCommander
             {
                 // Other errors are logged and shown, but startup still goes on to the loading
                 // block below.
-                Log.Instance.Write(lEx.Message, "PhoenixCommander.Program()", LogType.ERROR);
+                Log.Instance.Write(lEx.Message, "PhoenixCommander.Program()", LogType.Error);
                 MessageBox.Show("Une erreur est intervenue.\r\n" + lEx.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -103,7 +103,7 @@ namespace PhoenixCommander
             }
             catch (System.Data.OleDb.OleDbException loleDbNonExistent)
             {
-                Log.Instance.Write(loleDbNonExistent.Message, "PhoenixCommander.Program.Main()", LogType.ERROR);
+                Log.Instance.Write(loleDbNonExistent.Message, "PhoenixCommander.Program.Main()", LogType.Error);
                 // The splash may still be open when the database fails, so it is closed before the
                 // question is shown.
                 SplashBar.CloseSplash();

@@ -69,7 +69,7 @@ namespace PhoenixStatistics.GUI
             PatientManager man = PatientManager.Create(id);
             fr_PatientManager fr = new fr_PatientManager();
             fr.Manager = man;
-            fr.Use = Use.Modify;
+            fr.Use = Use.Update;
             fr.Text = "Modification d'un patient";
             fr.Size = new Size(fr.Size.Width, 600);
             DialogResult result = fr.ShowDialog();
