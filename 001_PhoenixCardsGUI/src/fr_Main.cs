@@ -10,6 +10,7 @@ using PhoenixDLL.Class.Managers;
 
 using PhoenixDLL.GUI;
 using PhoenixDLL.GUI.Managers;
+using PhoenixDLL.GUI.Misc;
 using PhoenixDLL.GUI.Seekers;
 
 namespace PhoenixCards.GUI
