@@ -925,6 +925,8 @@ namespace PhoenixDLL.Class
     {
         public SavedOptions()
         {
+            // Options' finalizer serializes to Options.srz: a snapshot must never write over the saved options.
+            GC.SuppressFinalize(this);
             // The title setters fire OptionChanged on this copy, not on the shared instance.
             this.AdditionnalTitle1 = Options.Instance.AdditionnalTitle1;
             this.AdditionnalTitle2 = Options.Instance.AdditionnalTitle2;

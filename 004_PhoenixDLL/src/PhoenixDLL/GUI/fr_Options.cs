@@ -1,4 +1,5 @@
 using System;
+using System.Data.OleDb;
 using System.Windows.Forms;
 
 using PhoenixDLL.Class;
@@ -22,10 +23,16 @@ namespace PhoenixDLL.GUI
         public fr_Options()
         {
             InitializeComponent();
-            vSavedOptions = new SavedOptions();
-            // Le finaliseur d'Options sérialise vers Options.srz: la copie ne doit jamais écraser
-            // les options enregistrées
-            GC.SuppressFinalize(vSavedOptions);
+            try
+            {
+                vSavedOptions = new SavedOptions();
+            }
+            catch (OleDbException)
+            {
+                // La base indiquée ne répond pas (Program propose alors ces options pour en choisir
+                // une autre): pas de copie à remettre
+                vSavedOptions = null;
+            }
             pg_Options.SelectedObject = Options.Instance;
         }
 
@@ -44,7 +51,7 @@ namespace PhoenixDLL.GUI
         private void Event_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Annuler ou fermeture de la fenêtre: les valeurs d'avant reviennent
-            if (this.DialogResult != DialogResult.OK)
+            if (this.DialogResult != DialogResult.OK && vSavedOptions != null)
                 vSavedOptions.Undo();
         }
 
