@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -54,24 +55,58 @@ namespace Phoenix.Tests
 
         /// <summary>
         /// Forgets the loaded options, the options file and the Phoenix registry keys, as on a
-        /// first start.
+        /// first start; the program's own GestionPatient.mdb is beside it, as the build leaves it.
         /// </summary>
         public static void FirstStart()
         {
-            typeof(PhoenixDLL.Class.Options).GetField("refOptions", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            NewRun();
             File.Delete(Path.Combine(Folder, "Options.srz"));
-            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix", false);
+            ForgetRegistry();
+            if (!File.Exists(Path.Combine(Folder, "GestionPatient.mdb")))
+                Sqlite(Path.Combine(Folder, "GestionPatient.mdb"), File.ReadAllText(Path.Combine(Folder, "GestionPatient.sql")));
         }
 
         /// <summary>
-        /// First start, then the options point at a new database holding the given rows.
+        /// A new run of the program: the loaded options are forgotten (their finalizer, which
+        /// saves them, is suppressed), the options file stays.
+        /// </summary>
+        public static void NewRun()
+        {
+            FieldInfo field = typeof(PhoenixDLL.Class.Options).GetField("refOptions", BindingFlags.NonPublic | BindingFlags.Static);
+            if (field.GetValue(null) != null)
+                GC.SuppressFinalize(field.GetValue(null));
+            field.SetValue(null, null);
+        }
+
+        /// <summary>
+        /// First start with the registry pass Program.Main makes, then the options point at a new
+        /// database holding the given rows.
         /// </summary>
         public static string Start(string _Sql = "")
         {
             FirstStart();
+            new PhoenixDLL.RegistryConfiguration.RegistryManager(PhoenixDLL.Class.PhoenixSuite.Phoenix).ProcessRegistry();
             string db = NewDatabase(_Sql);
             PhoenixDLL.Class.Options.Instance.Path = db;
             return db;
+        }
+
+        /// <summary>
+        /// Deletes the Phoenix keys. Mono's registry caches one handler per key spelling
+        /// ("Software\Phoenix", "Software\Phoenix\", each subkey) and keeps them after a delete,
+        /// values included: they are written out first and forgotten after.
+        /// </summary>
+        public static void ForgetRegistry()
+        {
+            Type handler = typeof(RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler");
+            Hashtable[] tables = handler == null ? new Hashtable[0] : new[] { "key_to_handler", "dir_to_handler" }
+                .Select(name => (Hashtable)handler.GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).ToArray();
+            foreach (Hashtable table in tables)
+                foreach (object h in new ArrayList(table.Values))
+                    try { handler.GetMethod("Flush").Invoke(h, null); } catch (TargetInvocationException) { }
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix", false);
+            foreach (Hashtable table in tables)
+                table.Clear();
         }
 
         public static object Private(object _Object, string _Field)
