@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -28,7 +27,7 @@ namespace Phoenix.Tests
         [Fact]
         public void FindPatient_ShowsCardsNameAndUpdate()
         {
-            Start(Marie);
+            TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Find(f, "Marie Dupont");
@@ -43,7 +42,7 @@ namespace Phoenix.Tests
         [Fact]
         public void FindPatient_Cancelled_KeepsCurrentPatient()
         {
-            Start(Marie);
+            TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Find(f, "Marie Dupont");
@@ -56,7 +55,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Save_WritesTheEightTexts_AndTheyComeBack()
         {
-            string db = Start(Marie);
+            string db = TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Find(f, "Marie Dupont");
@@ -74,7 +73,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Save_WithNoPatient_ShowsMessageAndWritesNothing()
         {
-            string db = Start(Marie);
+            string db = TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Box(f, "tb_FicheMed").Text = "perdu";
@@ -87,7 +86,7 @@ namespace Phoenix.Tests
         [Fact]
         public void UndoModification_RestoresFoundTextsAndWritesThem()
         {
-            string db = Start(Marie);
+            string db = TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Find(f, "Marie Dupont");
@@ -104,7 +103,7 @@ namespace Phoenix.Tests
         [Fact]
         public void AddDateAndSeparator_GoToTheOpenTabOnly()
         {
-            Start();
+            TestEnv.Start();
             using (fr_Main f = Open())
             {
                 TabControl tabs = (TabControl)TestEnv.Private(f, "tc_General");
@@ -122,7 +121,7 @@ namespace Phoenix.Tests
         [Fact]
         public void AddPatient_WithDoctorAndANewMutuelle()
         {
-            string db = Start(Marie);
+            string db = TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Run(() => Click(f, "MenuClick_AddPatient"),
@@ -140,7 +139,7 @@ namespace Phoenix.Tests
         [Fact]
         public void ModifyPatient_FromMenuAndStatusBar_StatusFollows()
         {
-            string db = Start(Marie);
+            string db = TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Find(f, "Marie Dupont");
@@ -157,7 +156,7 @@ namespace Phoenix.Tests
         [Fact]
         public void PatientForm_NoDoctor_WrittenOnOkOnly()
         {
-            string db = Start(Marie);
+            string db = TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Find(f, "Marie Dupont");
@@ -176,7 +175,7 @@ namespace Phoenix.Tests
         [Fact]
         public void DeletePatient_NoKeeps_YesRemovesItWithItsMeetings()
         {
-            string db = Start(Marie + "INSERT INTO Patient (Nom, Prenom) VALUES ('Martin', 'Paul');"
+            string db = TestEnv.Start(Marie + "INSERT INTO Patient (Nom, Prenom) VALUES ('Martin', 'Paul');"
                 + "INSERT INTO RendezVous (Titre, DateDebut, DateFin, ID_Patient) VALUES ('a', '2021-01-01 09:00:00', '2021-01-01 10:00:00', 1), ('b', '2021-01-02 09:00:00', '2021-01-02 10:00:00', 2);");
             using (fr_Main f = Open())
             {
@@ -194,7 +193,7 @@ namespace Phoenix.Tests
         [Fact]
         public void ModifyAndDelete_WithNoPatient_OpenNothing()
         {
-            Start(Marie);
+            TestEnv.Start(Marie);
             using (fr_Main f = Open())
             {
                 Assert.Empty(Modal.Run(() => { Click(f, "MenuClick_Modification"); Click(f, "Click_StatusName"); Click(f, "MenuClick_DelPatient"); }).Seen);
@@ -204,7 +203,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Closing_WithUnsavedEdits_YesSaves_NoLeaves_CancelKeeps()
         {
-            string db = Start(Marie);
+            string db = TestEnv.Start(Marie);
             fr_Main f = Open();
             Find(f, "Marie Dupont");
             Box(f, "tb_FicheMed").Text = "changé";
@@ -226,7 +225,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Closing_WithNoPatient_AsksNothing()
         {
-            Start();
+            TestEnv.Start();
             fr_Main f = Open();
             Box(f, "tb_FicheMed").Text = "a";
             Box(f, "tb_FicheMed").Text = "b";
@@ -241,7 +240,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Manage_AddDoctorMutuelleReputationDrugTypeAndDrug()
         {
-            string db = Start();
+            string db = TestEnv.Start();
             using (fr_Main f = Open())
             {
                 Modal.Run(() => Click(f, "MenuClick_AddDoctor"), Fill("tb_Name", "House", "tb_Surname", "Gregory"));
@@ -259,7 +258,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Manage_ModifyDoctorMutuelleReputation()
         {
-            string db = Start("INSERT INTO Medecin (Nom, Prenom) VALUES ('Dupont', 'Jean'), ('Martin', 'Luc');"
+            string db = TestEnv.Start("INSERT INTO Medecin (Nom, Prenom) VALUES ('Dupont', 'Jean'), ('Martin', 'Luc');"
                 + "INSERT INTO Mutuelle (Nom) VALUES ('MGEN'), ('MAAF'); INSERT INTO Reputation (Nom) VALUES ('Bonne'), ('Mauvaise');");
             using (fr_Main f = Open())
             {
@@ -274,7 +273,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Manage_Annuler_WritesNothing()
         {
-            string db = Start("INSERT INTO Mutuelle (Nom) VALUES ('MGEN');");
+            string db = TestEnv.Start("INSERT INTO Mutuelle (Nom) VALUES ('MGEN');");
             using (fr_Main f = Open())
             {
                 Modal.Run(() => Click(f, "MenuClick_AddDoctor"), d => { d.Controls.Find("tb_Name", true)[0].Text = "House"; Press(d, "btn_Cancel"); });
@@ -290,7 +289,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Options_Ok_TabsFollowAndKeptAcrossRestart()
         {
-            Start();
+            TestEnv.Start();
             // Finalizers of earlier tests' options write Options.srz too: let them run first.
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -306,7 +305,7 @@ namespace Phoenix.Tests
                 });
                 Assert.Equal("Anamnèse", shown);
             }
-            Restart();
+            TestEnv.NewRun();
             using (fr_Main f = Open())
             {
                 Assert.Equal("Anamnèse", Tab(f, "tab_1"));
@@ -317,7 +316,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Options_Cancel_Undoes()
         {
-            Start();
+            TestEnv.Start();
             using (fr_Main f = Open())
             {
                 string shown = null;
@@ -337,7 +336,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Toolbars_ShownOrHidden_StillSoWhenReopened()
         {
-            Start();
+            TestEnv.Start();
             using (fr_Main f = Open())
             {
                 Click(f, "MenuClick_General");
@@ -355,7 +354,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Debug_EachSeekerOpensAndSearches()
         {
-            Start(Marie + "INSERT INTO Patient (Nom, Prenom) VALUES ('Martin', 'Paul');"
+            TestEnv.Start(Marie + "INSERT INTO Patient (Nom, Prenom) VALUES ('Martin', 'Paul');"
                 + "INSERT INTO Mutuelle (Nom) VALUES ('MGEN'), ('MAAF'); INSERT INTO Reputation (Nom) VALUES ('Bonne'), ('Mauvaise');"
                 + "INSERT INTO TypeMedicament (Nom) VALUES ('Antalgique'), ('Sirop'); INSERT INTO Medicament (Nom) VALUES ('Doliprane'), ('Toplexil');");
             string[,] cases = {
@@ -385,7 +384,7 @@ namespace Phoenix.Tests
         [Fact]
         public void Debug_LongTextEditor_GivesTextAndFont()
         {
-            Start();
+            TestEnv.Start();
             using (fr_Main f = Open())
             {
                 Modal m = Modal.Run(() => Click(f, "MenuClick_LongTextEditor_Click"),
@@ -397,7 +396,7 @@ namespace Phoenix.Tests
         [Fact]
         public void About_ShowsVersion()
         {
-            Start();
+            TestEnv.Start();
             using (fr_Main f = Open())
             {
                 string version = null;
@@ -409,20 +408,6 @@ namespace Phoenix.Tests
         #endregion
 
         #region Helpers
-
-        /// <summary>
-        /// TestEnv.Start, ending on the new database even when the first start's registry pass has
-        /// put the program's own GestionPatient.mdb (made here when missing) in its place.
-        /// </summary>
-        static string Start(string _Sql = "")
-        {
-            string mdb = Path.Combine(TestEnv.Folder, "GestionPatient.mdb");
-            if (!File.Exists(mdb))
-                TestEnv.Sqlite(mdb, File.ReadAllText(Path.Combine(TestEnv.Folder, "GestionPatient.sql")));
-            string db = TestEnv.Start(_Sql);
-            Options.Instance.Path = db;
-            return db;
-        }
 
         static fr_Main Open() { fr_Main f = new fr_Main(); f.Show(); return f; }
 
@@ -514,14 +499,6 @@ namespace Phoenix.Tests
             vLaterError = null;
             try { return Modal.Run(_Action, _Answers); }
             finally { if (vLaterError != null) ExceptionDispatchInfo.Capture(vLaterError).Throw(); }
-        }
-
-        /// <summary>A restart: the options are read again from their file.</summary>
-        static void Restart()
-        {
-            // The old options' finalizer would save them again later, over another test's file.
-            GC.SuppressFinalize(Options.Instance);
-            typeof(Options).GetField("refOptions", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         #endregion
