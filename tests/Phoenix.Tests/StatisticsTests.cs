@@ -196,13 +196,7 @@ namespace Phoenix.Tests
         /// </summary>
         private static fr_Main Open(string _Sql = "")
         {
-            // The first start's registry pass points the options at the program's own database
-            // (which the build leaves beside the exe, not beside the test host), so ours is set again
-            string own = System.IO.Path.Combine(TestEnv.Folder, "GestionPatient.mdb");
-            if (!System.IO.File.Exists(own))
-                TestEnv.Sqlite(own, System.IO.File.ReadAllText(System.IO.Path.Combine(TestEnv.Folder, "GestionPatient.sql")));
-            string db = TestEnv.Start(_Sql);
-            Options.Instance.Path = db;
+            TestEnv.Start(_Sql);
             StatManager stats = new StatManager();
             stats.CalculateMeetingOnMonth();
             stats.CalculateAges();
