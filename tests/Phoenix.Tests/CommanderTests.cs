@@ -35,8 +35,6 @@ namespace Phoenix.Tests
         {
             OnFirstStart(Database(""), delegate
             {
-                // A fresh process has no splash yet (an earlier Main in this process left its own).
-                Splash.SetValue(null, null);
                 Menu shown = null;
                 Modal modal = Run(delegate (Menu menu)
                 {
@@ -222,6 +220,8 @@ namespace Phoenix.Tests
                 }
             };
             timer.Start();
+            // A fresh process has no splash yet (an earlier Main in this process left its own).
+            Splash.SetValue(null, null);
             MethodInfo main = typeof(Menu).Assembly.GetType("PhoenixCommander.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             Modal modal;
             try { modal = Modal.Run(() => main.Invoke(null, null), _Answers); }

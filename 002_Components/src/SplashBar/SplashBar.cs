@@ -68,10 +68,12 @@ namespace Components.SplashBar
                 // An existing form is reused, and the new bounds and step are ignored.
                 if (Ref == null)
                     Ref = new SplashBar(_Maximum,_Minimum,_Step);
-                // The form runs on a new thread, so the caller returns at once. PerformStep and
-                // CloseSplash reach the form through Invoke.
+                // The form runs on a new thread. PerformStep and CloseSplash reach the form through
+                // Invoke, which needs its handle, so the caller returns once the handle exists.
                 ThreadFrameLauncher = new Thread(new ThreadStart(SplashBar.ThreadMethod));
                 ThreadFrameLauncher.Start();
+                while (!Ref.IsHandleCreated && ThreadFrameLauncher.IsAlive)
+                    Thread.Sleep(10);
             }
             catch (Exception e)
             {
