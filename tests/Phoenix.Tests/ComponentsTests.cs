@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using Components.Agenda.GUI;
@@ -248,8 +247,7 @@ namespace Phoenix.Tests
 
             SplashBar.ShowSplash(3, 0, 1);
             SplashBar splash = (SplashBar)reference.GetValue(null);
-            for (int i = 0; i < 100 && !(splash.IsHandleCreated && splash.Visible); i++)
-                Thread.Sleep(50);
+            // Straight after ShowSplash, as Program.Main does: the steps must reach the bar.
             SplashBar.PerformStep();
             SplashBar.PerformStep();
             Assert.Equal(2, ((ProgressBar)TestEnv.Private(splash, "pb_ProgessBar")).Value);
