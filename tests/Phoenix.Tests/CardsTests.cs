@@ -64,6 +64,9 @@ namespace Phoenix.Tests
                 string expected = string.Join("|", Boxes.Select(b => b + "!"));
                 Assert.Equal(expected + "|" + DateTime.Today.ToString("yyyy-MM-dd"), TestEnv.Sqlite(db, "SELECT " + Cards + "||'|'||substr(MAJ, 1, 10) FROM Patient;"));
                 Assert.Equal("Dernière maj: " + DateTime.Today.ToShortDateString(), Item(f, "tssl_Updated").Text);
+                // The patient form, opened from the status name, shows the date just written.
+                Modal.Run(() => Click(f, "Click_StatusName"), Modal.Close(DialogResult.Cancel));
+                Assert.Equal("Dernière màj " + DateTime.Today.ToShortDateString(), Item(f, "tssl_Updated").Text);
                 foreach (string b in Boxes) { Box(f, b).Text = ""; }
                 Find(f, "Marie Dupont");
                 Assert.Equal(expected, string.Join("|", Boxes.Select(b => Text(f, b))));
@@ -223,6 +226,22 @@ namespace Phoenix.Tests
         }
 
         [Fact]
+        public void Closing_AfterLoadingOnly_AsksNothing_OneEditOfAnEmptyCardAsks()
+        {
+            TestEnv.Start(Marie + "INSERT INTO Patient (Nom, Prenom) VALUES ('Martin', 'Paul');");
+            fr_Main f = Open();
+            Find(f, "Marie Dupont");
+            Assert.Empty(Modal.Run(f.Close).Seen);
+            Assert.True(f.IsDisposed);
+
+            f = Open();
+            Find(f, "Paul Martin");
+            Box(f, "tb_HE").Text = "note";
+            Modal m = Modal.Run(f.Close, Modal.Close(DialogResult.No));
+            Assert.Equal(new[] { "Attention: Voulez-vous sauver les modifications réalisées?" }, m.Seen);
+        }
+
+        [Fact]
         public void Closing_WithNoPatient_AsksNothing()
         {
             TestEnv.Start();
@@ -324,12 +343,48 @@ namespace Phoenix.Tests
                 {
                     Options.Instance.IsVisible2 = true;
                     Options.Instance.AdditionnalTitle2 = "Régime";
+                    Options.Instance.FirstHourToDisplayString = new DateTime(1, 1, 1, 10, 15, 0).ToShortTimeString();
                     shown = Tab(f, "tab_2");
                     Press(o, "btn_Cancel");
                 });
                 Assert.Equal("Régime", shown);
                 Assert.Null(Tab(f, "tab_2"));
                 Assert.Equal("Fiche 2", Options.Instance.AdditionnalTitle2);
+                Assert.Equal(new TimeSpan(8, 30, 0), Options.Instance.FirstHourToDisplayDateTime.TimeOfDay);
+            }
+        }
+
+        [Fact]
+        public void Options_OpenedAndCancelled_WithAFilledVisibleCard_AsksNothingAndKeepsItsText()
+        {
+            string db = TestEnv.Start(Marie);
+            // Card 2 made visible with its text kept, then a new run.
+            Modal.Run(() => Options.Instance.IsVisible2 = true, Modal.Close(DialogResult.No));
+            Options.Instance.Dispose();
+            TestEnv.NewRun();
+            using (fr_Main f = Open())
+            {
+                Modal m = Run(() => Click(f, "MenuClick_Options"), Later(o => Press(o, "btn_Cancel")));
+                Assert.Equal(new[] { "Options: " }, m.Seen);
+                Assert.Equal("s2", TestEnv.Sqlite(db, "SELECT FICHE_SUPPL_2 FROM Patient;"));
+                Assert.True(Options.Instance.IsVisible2);
+            }
+        }
+
+        [Fact]
+        public void Options_AnotherDatabase_OkAsksToRestart_AnnulerAsksNothing()
+        {
+            TestEnv.Start();
+            string other = TestEnv.NewDatabase();
+            using (fr_Main f = Open())
+            {
+                Modal m = Run(() => Click(f, "MenuClick_Options"),
+                    Later(o => { Options.Instance.Path = other; Press(o, "btn_OK"); }), Modal.Close(DialogResult.No));
+                Assert.Equal("Question: Cette modification ne sera prise en compte qu'au redémarrage. Voulez-vous redémarrer l'application maintenant?", m.Seen[1]);
+                Assert.Equal(other, Options.Instance.Path);
+                m = Modal.Run(() => Click(f, "MenuClick_Options"), o => { Options.Instance.Path = TestEnv.NewDatabase(); Press(o, "btn_Cancel"); });
+                Assert.Single(m.Seen);
+                Assert.Equal(other, Options.Instance.Path);
             }
         }
 
@@ -348,6 +403,13 @@ namespace Phoenix.Tests
             using (fr_Main f = Open())
             {
                 Assert.Equal(new[] { true, true, false }, Toolbars(f));
+                // The check marks follow: one click hides a restored toolbar, the others stay saved.
+                Click(f, "MenuClick_General");
+                Assert.Equal(new[] { false, true, false }, Toolbars(f));
+            }
+            using (fr_Main f = Open())
+            {
+                Assert.Equal(new[] { false, true, false }, Toolbars(f));
             }
         }
 

@@ -137,11 +137,16 @@ namespace Phoenix.Tests
             Options.Instance.DaysTextFont = new Font("DejaVu Serif", 20);
             Options.Instance.SMTPPort = 2525;
             Options.Instance.Path = TestEnv.NewDatabase();
+            Options.Instance.AutomaticDBSave = false;
+            Options.Instance.DeckVisible = false;
+            Options.Instance.DeckPosition = DeckPosition.Haut;
+            Options.Instance.OptionsMenuVisible = true;
 
             Options back = saved.Undo();
             Assert.Same(Options.Instance, back);
-            Assert.Equal(new object[] { Color.Black, "Fiche 2", 12f, 25, db },
-                new object[] { back.HeaderTextColor, back.AdditionnalTitle2, back.DaysTextFont.Size, back.SMTPPort, back.Path });
+            Assert.Equal(new object[] { Color.Black, "Fiche 2", 12f, 25, db, true, true, DeckPosition.Bas, false },
+                new object[] { back.HeaderTextColor, back.AdditionnalTitle2, back.DaysTextFont.Size, back.SMTPPort, back.Path,
+                    back.AutomaticDBSave, back.DeckVisible, back.DeckPosition, back.OptionsMenuVisible });
         }
 
         [Fact]

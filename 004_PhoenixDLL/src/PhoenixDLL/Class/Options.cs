@@ -537,16 +537,17 @@ namespace PhoenixDLL.Class
             get { return vIsVisible1; }
             set
             {
-                // The count runs the COUNT_FicheSupp1 stored procedure on the database at Path;
-                // with no rows the flag is stored without any prompt.
-                if (this.CountCardNumber(1) == 0)
+                // Only a card turned on (hidden until now) is counted, through the COUNT_FicheSupp1
+                // stored procedure on the database at Path; otherwise the flag is stored without
+                // any prompt.
+                if (!value || vIsVisible1 || this.CountCardNumber(1) == 0)
                 {
                     vIsVisible1 = value;
                 }
                 else
                 {
-                    // With rows present, ClearCardNumber only asks to wipe them when the new value
-                    // is true; answering No keeps the rows and the flag is still stored.
+                    // With rows present, ClearCardNumber asks to wipe them; answering No keeps the
+                    // rows and the flag is still stored.
                     this.ClearCardNumber(1, value);
                     vIsVisible1 = value;
                 }
@@ -563,7 +564,7 @@ namespace PhoenixDLL.Class
             get { return vIsVisible2; }
             set
             {
-                if (this.CountCardNumber(2) == 0)
+                if (!value || vIsVisible2 || this.CountCardNumber(2) == 0)
                 {
                     vIsVisible2 = value;
                 }
@@ -583,7 +584,7 @@ namespace PhoenixDLL.Class
             get { return vIsVisible3; }
             set
             {
-                if (this.CountCardNumber(3) == 0)
+                if (!value || vIsVisible3 || this.CountCardNumber(3) == 0)
                 {
                     vIsVisible3 = value;
                 }
@@ -603,7 +604,7 @@ namespace PhoenixDLL.Class
             get { return vIsVisible4; }
             set
             {
-                if (this.CountCardNumber(4) == 0)
+                if (!value || vIsVisible4 || this.CountCardNumber(4) == 0)
                 {
                     vIsVisible4 = value;
                 }
@@ -932,11 +933,15 @@ namespace PhoenixDLL.Class
             this.AdditionnalTitle2 = Options.Instance.AdditionnalTitle2;
             this.AdditionnalTitle3 = Options.Instance.AdditionnalTitle3;
             this.AdditionnalTitle4 = Options.Instance.AdditionnalTitle4;
+            this.AutomaticDBSave = Options.Instance.AutomaticDBSave;
             this.DaysBackColor = Options.Instance.DaysBackColor;
             this.DaysBorderColor = Options.Instance.DaysBorderColor;
             this.DaysNonInMonthColor = Options.Instance.DaysNonInMonthColor;
             this.DaysTextColor = Options.Instance.DaysTextColor;
             this.DaysTextFont = Options.Instance.DaysTextFont;
+            this.DeckPosition = Options.Instance.DeckPosition;
+            this.DeckVisible = Options.Instance.DeckVisible;
+            this.FirstHourToDisplayString = Options.Instance.FirstHourToDisplayString;
             this.FirstMeetingFadeColor = Options.Instance.FirstMeetingFadeColor;
             this.FontPrescriptionHeader = Options.Instance.FontPrescriptionHeader;
             this.HeaderBackColor = Options.Instance.HeaderBackColor;
@@ -946,15 +951,16 @@ namespace PhoenixDLL.Class
             this.HeaderTextColor = Options.Instance.HeaderTextColor;
             this.HeaderTextFont = Options.Instance.HeaderTextFont;
             this.IsFirstInstance = Options.Instance.IsFirstInstance;
-            // Each IsVisible setter queries the database and may show the wipe prompt, so taking a
-            // snapshot touches the database four times.
-            this.IsVisible1 = Options.Instance.IsVisible1;
-            this.IsVisible2 = Options.Instance.IsVisible2;
-            this.IsVisible3 = Options.Instance.IsVisible3;
-            this.IsVisible4 = Options.Instance.IsVisible4;
+            // The fields are copied: the IsVisible setters would count the cards and could ask to
+            // wipe them.
+            this.vIsVisible1 = Options.Instance.IsVisible1;
+            this.vIsVisible2 = Options.Instance.IsVisible2;
+            this.vIsVisible3 = Options.Instance.IsVisible3;
+            this.vIsVisible4 = Options.Instance.IsVisible4;
             this.MeetingTextColor = Options.Instance.MeetingTextColor;
             this.MeetingTextFont = Options.Instance.MeetingTextFont;
             this.NonMeetingBackColor = Options.Instance.NonMeetingBackColor;
+            this.OptionsMenuVisible = Options.Instance.OptionsMenuVisible;
             // The menu objects and fonts are shared with the live instance, not copied, so later
             // changes to their fields show up in the snapshot as well.
             this.PataMenu = Options.Instance.PataMenu;
@@ -973,7 +979,8 @@ namespace PhoenixDLL.Class
 
         /// <summary>
         /// Writes every stored value back to the shared instance in this order. A change of Path
-        /// fires RestartNeeded, and the IsVisible setters may prompt the user to wipe sheets again.
+        /// fires RestartNeeded, and an IsVisible setter asks to wipe a card only when it turns that
+        /// card back on.
         /// </summary>
         public Options Undo()
         {
@@ -981,11 +988,15 @@ namespace PhoenixDLL.Class
             Options.Instance.AdditionnalTitle2 = AdditionnalTitle2;
             Options.Instance.AdditionnalTitle3 = AdditionnalTitle3;
             Options.Instance.AdditionnalTitle4 = AdditionnalTitle4;
+            Options.Instance.AutomaticDBSave = AutomaticDBSave;
             Options.Instance.DaysBackColor = DaysBackColor;
             Options.Instance.DaysBorderColor = DaysBorderColor;
             Options.Instance.DaysNonInMonthColor = DaysNonInMonthColor;
             Options.Instance.DaysTextColor = DaysTextColor;
             Options.Instance.DaysTextFont = DaysTextFont;
+            Options.Instance.DeckPosition = DeckPosition;
+            Options.Instance.DeckVisible = DeckVisible;
+            Options.Instance.FirstHourToDisplayString = FirstHourToDisplayString;
             Options.Instance.FirstMeetingFadeColor = FirstMeetingFadeColor;
             Options.Instance.FontPrescriptionHeader = FontPrescriptionHeader;
             Options.Instance.HeaderBackColor = HeaderBackColor;
@@ -1002,6 +1013,7 @@ namespace PhoenixDLL.Class
             Options.Instance.MeetingTextColor = MeetingTextColor;
             Options.Instance.MeetingTextFont = MeetingTextFont;
             Options.Instance.NonMeetingBackColor = NonMeetingBackColor;
+            Options.Instance.OptionsMenuVisible = OptionsMenuVisible;
             Options.Instance.PataMenu = PataMenu;
             Options.Instance.Path = Path;
             Options.Instance.PegaMenu = PegaMenu;

@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.Windows.Forms;
 
 using PhoenixDLL.Class;
@@ -16,6 +15,11 @@ namespace PhoenixDLL.GUI
 
         private SavedOptions vSavedOptions;
 
+        /// <summary>
+        /// Une option modifiée demande de redémarrer (Options.RestartNeeded)
+        /// </summary>
+        private bool vRestartNeeded = false;
+
         #endregion
 
         #region Constructeur
@@ -23,35 +27,36 @@ namespace PhoenixDLL.GUI
         public fr_Options()
         {
             InitializeComponent();
-            try
-            {
-                vSavedOptions = new SavedOptions();
-            }
-            catch (OleDbException)
-            {
-                // La base indiquée ne répond pas (Program propose alors ces options pour en choisir
-                // une autre): pas de copie à remettre
-                vSavedOptions = null;
-            }
+            vSavedOptions = new SavedOptions();
             pg_Options.SelectedObject = Options.Instance;
+            Options.Instance.RestartNeeded += new OnRestardNeededHandler(Event_RestartNeeded);
         }
 
         #endregion
 
         #region Evenements
 
+        private void Event_RestartNeeded(object sender, EventArgs e)
+        {
+            vRestartNeeded = true;
+        }
+
         private void Click_OK(object sender, EventArgs e)
         {
             // Dispose enregistre les options dans leur fichier
             Options.Instance.Dispose();
             this.DialogResult = DialogResult.OK;
+            if (vRestartNeeded && MessageBox.Show("Cette modification ne sera prise en compte qu'au redémarrage. Voulez-vous redémarrer l'application maintenant?",
+                "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                Application.Restart();
             this.Close();
         }
 
         private void Event_FormClosing(object sender, FormClosingEventArgs e)
         {
+            Options.Instance.RestartNeeded -= new OnRestardNeededHandler(Event_RestartNeeded);
             // Annuler ou fermeture de la fenêtre: les valeurs d'avant reviennent
-            if (this.DialogResult != DialogResult.OK && vSavedOptions != null)
+            if (this.DialogResult != DialogResult.OK)
                 vSavedOptions.Undo();
         }
 
