@@ -63,11 +63,14 @@ namespace PhoenixCards.GUI
             this.SetTabs();
             tsMenu_Modification.Enabled = false;
             tsMenu_Supprimer.Enabled = false;
-            // Toolbar visibility is restored from the saved options. The context menu check marks
-            // are not set here and start unchecked.
+            // Toolbar visibility and the context menu check marks are restored from the saved
+            // options.
             ts_SeekCancel.Visible = Options.Instance.PataMenu.SeekCancelVisible;
             ts_General.Visible = Options.Instance.PataMenu.GeneralVisible;
             ts_PageStyle.Visible = Options.Instance.PataMenu.PageStyleVisible;
+            tsMenu_SeekCancel.Checked = Options.Instance.PataMenu.SeekCancelVisible;
+            tsMenu_General.Checked = Options.Instance.PataMenu.GeneralVisible;
+            tsMenu_PageStyle.Checked = Options.Instance.PataMenu.PageStyleVisible;
         }
 
         //==================================================
@@ -95,8 +98,8 @@ namespace PhoenixCards.GUI
 
                 vPatientManager = frPatientSeeker.SelectedItem;
                 CardsInfo cards = frPatientSeeker.CardsInfo;
-                // Each text is assigned before its snapshot. Assigning raises TextChanged, so
-                // after a load the form counts as unsaved even though nothing was edited.
+                // Each text is assigned before its snapshot. Assigning raises TextChanged, so the
+                // loaded texts are marked saved once all are set.
                 tb_1.Text = cards.Tab1; vPreviousState[0] = cards.Tab1;
                 tb_2.Text = cards.Tab2; vPreviousState[1] = cards.Tab2;
                 tb_3.Text = cards.Tab3; vPreviousState[2] = cards.Tab3;
@@ -109,6 +112,8 @@ namespace PhoenixCards.GUI
                 vPreviousState[6] = cards.Kinergetique;
                 tb_HE.Text = cards.HE;
                 vPreviousState[7] = cards.HE;
+                vIsLoading = false;
+                vIsSaved = true;
             }
         }
         private void MenuClick_Options(object sender, EventArgs e)
@@ -238,8 +243,8 @@ namespace PhoenixCards.GUI
         private void Event_TextChanged(object sender, EventArgs e)
         {
             // The first TextChanged after construction is swallowed and clears vIsLoading, so that
-            // event alone doesn't mark the form dirty. Every later edit, including text loaded by
-            // a patient search, sets vIsSaved to false.
+            // event alone doesn't mark the form dirty. Every later edit sets vIsSaved to false; a
+            // patient search marks its loaded texts saved.
             if (vIsLoading == true) { vIsLoading = false; return; }
             vIsSaved = false;
         }
@@ -448,11 +453,13 @@ namespace PhoenixCards.GUI
                 cmd.Parameters.Add("_FICHE_SUPPL_3", OleDbType.Variant).Value = tb_3.Text;
                 cmd.Parameters.Add("_FICHE_SUPPL_4", OleDbType.Variant).Value = tb_4.Text;
                 // The modification timestamp is set from the local clock at write time,
-                // independent of the status bar date.
-                cmd.Parameters.Add("_MAJ", OleDbType.Date).Value = DateTime.Now;
+                // independent of the status bar date; the loaded patient keeps it once written.
+                DateTime updated = DateTime.Now;
+                cmd.Parameters.Add("_MAJ", OleDbType.Date).Value = updated;
                 con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
+                vPatientManager.LastUpdate = updated;
                 return true;
             }
             throw new NotSelectedException("Aucun patient de selectionné");

@@ -88,6 +88,8 @@ namespace Phoenix.Tests
             MonthAgenda agenda = new MonthAgenda();
             agenda.DateToDisplay = new DateTime(2024, 3, 15);
             string opened = null;
+            List<string> changes = new List<string>();
+            agenda.MonthChanged += delegate (object s, MonthEventArgs e) { changes.Add(e.CurrentDate.ToString("yyyy-MM-dd") + " < " + e.NewDate.ToString("yyyy-MM-dd")); };
 
             Modal.Run(() => Click(agenda, Center(Header(agenda).Rectangle)), f =>
             {
@@ -102,6 +104,8 @@ namespace Phoenix.Tests
             Assert.Equal("Mars 2024", opened);
             Assert.Equal(new DateTime(2030, 12, 1), agenda.DateToDisplay);
             Assert.Equal("Décembre 2030", Header(agenda).DayNumber);
+            // The agenda window refreshes its meetings on MonthChanged, as for the arrows.
+            Assert.Equal(new[] { "2030-12-01 < 2024-03-15" }, changes);
         }
 
         [Fact]

@@ -361,8 +361,10 @@ namespace Components.Agenda.GUI
 				{
                     // After the modal dialog closes, the date moves to the first of the chosen
                     // month. A Year or Month outside DateTime's range is reported in a message
-                    // box. This path does not raise MonthChanged.
+                    // box. MonthChanged is raised as for the arrows.
+                    var OldValue = vDateToDisplay;
                     DateToDisplay = new DateTime(dt.Year, dt.Month, 1);       
+                    OnMonthChanged(new MonthEventArgs(vDateToDisplay, OldValue));
 				}
 				catch(ArgumentOutOfRangeException ex)
 				{

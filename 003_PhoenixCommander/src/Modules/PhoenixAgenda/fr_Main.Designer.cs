@@ -49,7 +49,9 @@ namespace PhoenixAgenda.GUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(900, 500);
+            this.AutoScroll = true;
+            this.AutoScrollMinSize = new System.Drawing.Size(890, 433);
+            this.ClientSize = new System.Drawing.Size(640, 480);
             this.Controls.Add(this.ma_Month);
             this.Controls.Add(this.da_Day);
             this.Name = "fr_Main";
