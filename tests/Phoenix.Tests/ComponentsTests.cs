@@ -28,7 +28,7 @@ namespace Phoenix.Tests
             MonthAgenda agenda = new MonthAgenda();
             agenda.MeetingList = new List<MeetingRow> { Row(1, "a", new DateTime(2024, 12, 5, 9, 0, 0)),
                 Row(2, "b", new DateTime(2024, 12, 5, 14, 0, 0)), Row(3, "c", new DateTime(2024, 12, 31, 10, 0, 0)),
-                Row(4, "d", new DateTime(2024, 11, 5, 9, 0, 0)) };
+                Row(4, "d", new DateTime(2024, 11, 5, 9, 0, 0)), Row(5, "e", new DateTime(2023, 12, 5, 9, 0, 0)) };
             agenda.DateToDisplay = new DateTime(2024, 12, 20);
             Assert.Equal("Décembre 2024", Header(agenda).DayNumber);
 
@@ -40,10 +40,27 @@ namespace Phoenix.Tests
             Assert.Equal(new[] { "2 rdv", "1 rdv" }, new[] { days[10].Text, days[36].Text });
             Assert.Equal(2, Enumerable.Range(0, 42).Count(i => days[i].Text != ""));
 
-            // A month that starts on a Monday has no grey cell before it.
+            // A month that starts on a Monday has no grey cell before it; December's counts are gone.
             days.Date = new DateTime(2024, 4, 1);
             Assert.Equal("1", days[0].DayNumber);
             Assert.Equal(CasePositionInMonth.After, days[30].Position);
+            Assert.Equal(0, Enumerable.Range(0, 42).Count(i => days[i].Text != ""));
+        }
+
+        [Fact]
+        public void MonthAgenda_MarksTodayOnlyInTheCurrentMonth()
+        {
+            MonthAgenda agenda = new MonthAgenda();
+            Days days = (Days)TestEnv.Private(agenda, "vDays");
+
+            Assert.Equal(new[] { DateTime.Today.Day.ToString() }, Marked(agenda));
+            Assert.True(days.IsActualMonth);
+            Assert.Equal(DateTime.Today.Day.ToString(), days[days.TodayIndex].DayNumber);
+
+            agenda.MoveMonth(1);
+            Assert.Empty(Marked(agenda));
+            Assert.False(days.IsActualMonth);
+            Assert.Equal(-1, days.TodayIndex);
         }
 
         [Fact]
@@ -126,6 +143,20 @@ namespace Phoenix.Tests
         }
 
         [Fact]
+        public void DayAgenda_ShortAndLateMeetingsKeepASlot()
+        {
+            // Two meetings inside the 09h00 slot, one till midnight.
+            DayAgenda day = NewDay(Row(1, "A", Day.AddHours(9), 20), Row(2, "B", Day.AddHours(9.4), 10),
+                Row(3, "C", Day.AddHours(14)), Row(4, "D", Day.AddHours(23), 60));
+            List<DayRectangleInfo> cells = ((Hours)TestEnv.Private(day, "vHours")).ListToDraw.Where(r => r.Rectangle.X > 0).ToList();
+
+            Assert.Equal(new[] { "1:18", "2:18", "3:28", "4:46", "4:47" },
+                cells.Where(r => r.IDMeeting != 0).Select(r => r.IDMeeting + ":" + r.Rectangle.Y / 25));
+            Assert.Equal(Enumerable.Range(0, 48).Except(new[] { 18, 28, 46, 47 }),
+                cells.Where(r => r.IDMeeting == 0).Select(r => r.Rectangle.Y / 25));
+        }
+
+        [Fact]
         public void DayAgenda_DragDownFromAFreeSlotAsksAMeeting()
         {
             DayAgenda day = NewDay();
@@ -133,6 +164,9 @@ namespace Phoenix.Tests
             day.MeetingAsked += delegate (object s, MeetingEventArgs e) { asked.Add(e); };
 
             Drag(day, 10, 12);
+            // Released right of the day, outside every slot: no range, nothing asked.
+            Mouse(day, "Event_MouseDown", 100, 5 * 25 + 12);
+            Mouse(day, "Event_MouseUp", ((Hours)TestEnv.Private(day, "vHours")).SizeOfComponent.Width + 50, 20 * 25 + 12);
 
             Assert.Equal(new[] { Day.AddHours(5), Day.AddHours(6) }, new[] { asked.Single().StartingHour, asked.Single().EndingHour });
         }
@@ -257,6 +291,14 @@ namespace Phoenix.Tests
             Assert.Equal(2, ((ProgressBar)TestEnv.Private(splash, "pb_ProgessBar")).Value);
             SplashBar.CloseSplash();
             Assert.True(splash.IsDisposed);
+
+            // Shown again, a new splash takes the steps.
+            SplashBar.ShowSplash(3, 0, 1);
+            splash = (SplashBar)reference.GetValue(null);
+            SplashBar.PerformStep();
+            Assert.Equal(1, ((ProgressBar)TestEnv.Private(splash, "pb_ProgessBar")).Value);
+            SplashBar.CloseSplash();
+            Assert.True(splash.IsDisposed);
         }
 
         [Fact]
@@ -292,6 +334,11 @@ namespace Phoenix.Tests
             set.Modify(Row(1, "modifié", new DateTime(2024, 3, 5, 9, 0, 0)));
             set.Remove(Row(4, "", DateTime.MinValue));
             Assert.Equal(new[] { "c", "modifié", "b" }, set.MeetingList.Select(m => m.Title));
+
+            set.MeetingList = new List<MeetingRow> { Row(7, "", Day.AddHours(12)), Row(5, "", Day.AddHours(8)),
+                Row(6, "", Day.AddHours(10)), Row(8, "", Day.AddHours(9)) };
+            set.Sort();
+            Assert.Equal(new[] { 5, 8, 6, 7 }, set.MeetingList.Select(m => m.IDMeeting));
         }
 
         static MeetingRow Row(int _ID, string _Title, DateTime _Start, int _Minutes = 30) =>
@@ -301,6 +348,20 @@ namespace Phoenix.Tests
 
         static List<MonthRectangleInfo> Cells(MonthAgenda _Agenda) =>
             Enumerable.Range(0, 42).Select(i => ((Days)TestEnv.Private(_Agenda, "vDays"))[i]).ToList();
+
+        // Day numbers of the cells painted in the colour of today.
+        static List<string> Marked(MonthAgenda _Agenda)
+        {
+            Control box = (Control)TestEnv.Private(_Agenda, "pb_Agenda");
+            using (Bitmap image = new Bitmap(box.Width, box.Height))
+            {
+                using (Graphics g = Graphics.FromImage(image))
+                    typeof(MonthAgenda).GetMethod("Redraw", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Graphics) }, null)
+                        .Invoke(_Agenda, new object[] { g });
+                return Cells(_Agenda).Where(c => image.GetPixel(c.Rectangle.X + 3, c.Rectangle.Y + c.Rectangle.Height / 2).ToArgb() == _Agenda.TodayBackColor.ToArgb())
+                    .Select(c => c.DayNumber).ToList();
+            }
+        }
 
         static Point Center(Rectangle _Rectangle) => new Point(_Rectangle.X + _Rectangle.Width / 2, _Rectangle.Y + _Rectangle.Height / 2);
 

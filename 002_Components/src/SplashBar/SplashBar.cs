@@ -65,8 +65,9 @@ namespace Components.SplashBar
             // caller.
             try
             {
-                // An existing form is reused, and the new bounds and step are ignored.
-                if (Ref == null)
+                // A form still open is reused, and the new bounds and step are ignored; one closed
+                // by CloseSplash is made anew.
+                if (Ref == null || Ref.IsDisposed)
                     Ref = new SplashBar(_Maximum,_Minimum,_Step);
                 // The form runs on a new thread. PerformStep and CloseSplash reach the form through
                 // Invoke, which needs its handle, so the caller returns once the handle exists.

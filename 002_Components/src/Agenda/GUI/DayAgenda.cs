@@ -173,35 +173,37 @@ namespace Components.Agenda.GUI
 				System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(dri.Rectangle,
 				dri.BackColor, dri.BackColor2, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
 				g.FillRectangle(lgb, dri.Rectangle);
+				lgb.Dispose();
 
 				switch (dri.Position)
 				{
 					// A meeting's first slot gets a black line across its top, plus the meeting
 					// text.
 					case Management.MeetingPosition.StartingMeeting:
-                        g.DrawLine(new Pen(Color.Black),
+                        g.DrawLine(Pens.Black,
                             dri.Rectangle.Location,
                             new Point(dri.Rectangle.Location.X + vHours.SizeOfComponent.Width,
                                 dri.Rectangle.Location.Y));
-                        g.DrawString(dri.Text, dri.TextFont, new SolidBrush(dri.TextColor), dri.Rectangle.Location);
+                        using (SolidBrush brush = new SolidBrush(dri.TextColor)) g.DrawString(dri.Text, dri.TextFont, brush, dri.Rectangle.Location);
                         break;
 					// A meeting's last slot gets a black line one HeaderHeight below its top.
 					case Management.MeetingPosition.EndingMeeting:
-                        g.DrawLine(new Pen(Color.Black),
+                        g.DrawLine(Pens.Black,
                                 new Point(dri.Rectangle.X, dri.Rectangle.Y + vHours.HeaderHeight),
 								new Point(dri.Rectangle.X-1 + dri.Rectangle.Width, dri.Rectangle.Y + vHours.HeaderHeight));
 						break;
                     // A free slot is filled flat over the gradient, bordered top and bottom, and
                     // labelled.
                     case Management.MeetingPosition.OutOfMeeting:
-                        g.FillRectangle(new SolidBrush(dri.BackColor), dri.Rectangle);
+                        using (SolidBrush brush = new SolidBrush(dri.BackColor)) g.FillRectangle(brush, dri.Rectangle);
                         g.DrawLine(dri.BorderPen, dri.Rectangle.Location, new Point(dri.Rectangle.Location.X + dri.Rectangle.Width, dri.Rectangle.Location.Y));
                         g.DrawLine(dri.BorderPen, new Point(dri.Rectangle.X, dri.Rectangle.Y + vHours.HeaderHeight), new Point(dri.Rectangle.X - 1 + dri.Rectangle.Width, dri.Rectangle.Y + vHours.HeaderHeight));
-                        g.DrawString(dri.Text, dri.TextFont, new SolidBrush(dri.TextColor), dri.Rectangle.Location);
+                        using (SolidBrush brush = new SolidBrush(dri.TextColor)) g.DrawString(dri.Text, dri.TextFont, brush, dri.Rectangle.Location);
                         break;
 				}
                     
 			}
+			g.Dispose();
 			pb_Day.Visible = true;
 		}	
 
@@ -242,6 +244,8 @@ namespace Components.Agenda.GUI
 
 			if (e.Button == MouseButtons.Left && vMeetingInfo.Creating)
 			{
+				// A release outside every slot leaves an empty range, which asks nothing.
+				vMeetingInfo.End = vMeetingInfo.Start;
 				foreach (Components.Agenda.Management.DayRectangleInfo dri in vHours.ListToDraw)
 				{
 					if (dri.Rectangle.Contains(e.Location))
@@ -260,8 +264,9 @@ namespace Components.Agenda.GUI
 			Rectangle actualRectangle = this.RectangleToScreen(new Rectangle(vStartingFocusePoint, new Size(pb_Day.Width - vHours.HeaderWidth,
 				focusePoint.Y - vStartingFocusePoint.Y)));
 			// Reversible fills invert the screen. Drawing the band once more removes the one left
-			// by the last MouseMove.
-			ControlPaint.FillReversibleRectangle(actualRectangle, Color.Black);
+			// by the last MouseMove; only a left press has drawn one.
+			if (vMeetingInfo.Creating)
+				ControlPaint.FillReversibleRectangle(actualRectangle, Color.Black);
 
 			if (vMeetingInfo.Creating)
 			{
@@ -319,7 +324,8 @@ namespace Components.Agenda.GUI
 		public void RefreshComponent()
 		{
 			// Draws straight onto pb_Day, outside a Paint event.
-			RefreshComponent(pb_Day.CreateGraphics());
+			using (Graphics g = pb_Day.CreateGraphics())
+				RefreshComponent(g);
 		}
 
 		protected void RefreshComponent(Graphics g)
@@ -329,26 +335,27 @@ namespace Components.Agenda.GUI
 				System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(dri.Rectangle,
 					dri.BackColor, dri.BackColor2, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
 				g.FillRectangle(lgb, dri.Rectangle);
+				lgb.Dispose();
 
 				switch (dri.Position)
 				{
 					case Management.MeetingPosition.StartingMeeting:
-						g.DrawLine(new Pen(Brushes.Black, 1),
+						g.DrawLine(Pens.Black,
                             dri.Rectangle.Location,
                             new Point(dri.Rectangle.Location.X + vHours.SizeOfComponent.Width,
                                 dri.Rectangle.Location.Y));
-                        g.DrawString(dri.Text, dri.TextFont, new SolidBrush(dri.TextColor), dri.Rectangle.Location);
+                        using (SolidBrush brush = new SolidBrush(dri.TextColor)) g.DrawString(dri.Text, dri.TextFont, brush, dri.Rectangle.Location);
 						break;
 					case Management.MeetingPosition.EndingMeeting:
-                        g.DrawLine(new Pen(Brushes.Black, 1),
+                        g.DrawLine(Pens.Black,
 								new Point(dri.Rectangle.X, dri.Rectangle.Y+vHours.HeaderHeight),
 								new Point(dri.Rectangle.X-1 + dri.Rectangle.Width, dri.Rectangle.Y + vHours.HeaderHeight));
 						break;
                     case Management.MeetingPosition.OutOfMeeting:
-                        g.FillRectangle(new SolidBrush(dri.BackColor), dri.Rectangle);
+                        using (SolidBrush brush = new SolidBrush(dri.BackColor)) g.FillRectangle(brush, dri.Rectangle);
                         g.DrawLine(dri.BorderPen, dri.Rectangle.Location, new Point(dri.Rectangle.Location.X + dri.Rectangle.Width, dri.Rectangle.Location.Y));
                         g.DrawLine(dri.BorderPen, new Point(dri.Rectangle.X, dri.Rectangle.Y + vHours.HeaderHeight), new Point(dri.Rectangle.X - 1 + dri.Rectangle.Width, dri.Rectangle.Y + vHours.HeaderHeight));
-                        g.DrawString(dri.Text, dri.TextFont, new SolidBrush(dri.TextColor), dri.Rectangle.Location);
+                        using (SolidBrush brush = new SolidBrush(dri.TextColor)) g.DrawString(dri.Text, dri.TextFont, brush, dri.Rectangle.Location);
                         break;
 				}
 			}

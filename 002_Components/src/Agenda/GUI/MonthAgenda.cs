@@ -108,7 +108,7 @@ namespace Components.Agenda.GUI
 				i < 3;
 				i++)
 			{
-				g.FillRectangle(new SolidBrush(vHeader[i].BackColor), vHeader[i].Rectangle);
+				using (SolidBrush Brush = new SolidBrush(vHeader[i].BackColor)) g.FillRectangle(Brush, vHeader[i].Rectangle);
 				g.DrawRectangle(vHeader[i].BorderPen, vHeader[i].Rectangle);
 
 				//Draw text to middle
@@ -118,21 +118,21 @@ namespace Components.Agenda.GUI
 				// Header text offsets are computed from each cell's width only, not its X. The
 				// next arrow cell starts at Width - 51, so that offset is added here.
 				if(i == 2) TextSize.Width += pb_Agenda.Width - 51;
-				g.DrawString(vHeader[i].DayNumber, vHeader[i].TextFont, new SolidBrush(vHeader[i].TextColor), new Point((int)TextSize.Width, (int)TextSize.Height));
+				using (SolidBrush Brush = new SolidBrush(vHeader[i].TextColor)) g.DrawString(vHeader[i].DayNumber, vHeader[i].TextFont, Brush, new Point((int)TextSize.Width, (int)TextSize.Height));
 			}
 
 			//Pour dessiner Entete des Jours
 			for(int i = 0; i < 7; i++)
 			{
 				vHeaderDays[i].DayNumber = DaysArray[i];
-				g.FillRectangle(new SolidBrush(vHeaderDays[i].BackColor), vHeaderDays[i].Rectangle);
+				using (SolidBrush Brush = new SolidBrush(vHeaderDays[i].BackColor)) g.FillRectangle(Brush, vHeaderDays[i].Rectangle);
 				g.DrawRectangle(vHeaderDays[i].BorderPen, vHeaderDays[i].Rectangle);
 				//Draw text to middle
 				TextSize = g.MeasureString(vHeaderDays[i].DayNumber, vHeaderDays[i].TextFont);
 				//Draw last day text size to middle
 				TextSize.Width = (vHeaderDays[i].Rectangle.X + (vHeaderDays[i].Rectangle.Width/2)) - (TextSize.Width/2);
 				TextSize.Height = (vHeaderDays[i].Rectangle.Y+(vHeaderDays[i].Rectangle.Height/2)) - (TextSize.Height/2);
-				g.DrawString(vHeaderDays[i].DayNumber, vHeaderDays[i].TextFont, new SolidBrush(vHeaderDays[i].TextColor), new Point((int)TextSize.Width, (int)TextSize.Height));
+				using (SolidBrush Brush = new SolidBrush(vHeaderDays[i].TextColor)) g.DrawString(vHeaderDays[i].DayNumber, vHeaderDays[i].TextFont, Brush, new Point((int)TextSize.Width, (int)TextSize.Height));
 			}
 
             //To display my days
@@ -141,10 +141,10 @@ namespace Components.Agenda.GUI
             foreach (MonthRectangleInfo Day in vDays)
             {
                 //To draw meetings
-                if (vDays.TodayIndex.ToString() == Day.DayNumber && vDays.IsActualMonth)
-                    g.FillRectangle(new SolidBrush(vDays.TodayBackColor), Day.Rectangle);
+                if (DateTime.Today.Day.ToString() == Day.DayNumber && vDays.IsActualMonth)
+                    using (SolidBrush Brush = new SolidBrush(vDays.TodayBackColor)) g.FillRectangle(Brush, Day.Rectangle);
                 else
-                    g.FillRectangle(new SolidBrush(Day.BackColor), Day.Rectangle);
+                    using (SolidBrush Brush = new SolidBrush(Day.BackColor)) g.FillRectangle(Brush, Day.Rectangle);
                 
                 g.DrawRectangle(Day.BorderPen, Day.Rectangle);
                 TextSize = g.MeasureString(Day.DayNumber, Day.TextFont);
@@ -153,8 +153,12 @@ namespace Components.Agenda.GUI
                 TextSize.Width = Day.Rectangle.X + (Day.Rectangle.Width - TextSize.Width);
                 TextSize.Height = Day.Rectangle.Y;
 				Font MyFont = new Font(Day.TextFont, FontStyle.Bold);
-                g.DrawString(Day.DayNumber, Day.TextFont, new SolidBrush(Day.TextColor), new Point((int)TextSize.Width, (int)TextSize.Height));
-                g.DrawString(Day.Text, MyFont, new SolidBrush(Day.TextColor), new Point(Day.Rectangle.X, Day.Rectangle.Y + Day.Rectangle.Height - (int)g.MeasureString(Day.Text, Day.TextFont).Height));
+                using (SolidBrush Brush = new SolidBrush(Day.TextColor))
+                {
+                    g.DrawString(Day.DayNumber, Day.TextFont, Brush, new Point((int)TextSize.Width, (int)TextSize.Height));
+                    g.DrawString(Day.Text, MyFont, Brush, new Point(Day.Rectangle.X, Day.Rectangle.Y + Day.Rectangle.Height - (int)g.MeasureString(Day.Text, Day.TextFont).Height));
+                }
+                MyFont.Dispose();
 				// Text is cleared once drawn, so a cell shows meeting text on a paint only if it
 				// was filled again before that paint.
 				Day.Text = "";
@@ -168,6 +172,7 @@ namespace Components.Agenda.GUI
             // once.
             Graphics g = pb_Agenda.CreateGraphics();
 			Redraw(g);
+			g.Dispose();
 		}
 
 		// THIRD CALL TO DRAW MONTH DISPLAY A //
@@ -192,6 +197,7 @@ namespace Components.Agenda.GUI
 			}
 			Graphics g = pb_Agenda.CreateGraphics();
 			Redraw(g);
+			g.Dispose();
 		}
 
 		// METHOD TO UPDATE THE DISPLAY //
@@ -221,17 +227,23 @@ namespace Components.Agenda.GUI
 
 			vHeader[0].BackColor = vHeader[2].BackColor;
 			vHeader[0].TextColor = TextColor;
+			// The fonts and pens replaced here are released.
+			vHeader[0].TextFont.Dispose();
 			vHeader[0].TextFont = new Font("Times new Roman", 15);
+			vHeader[0].BorderPen.Dispose();
 			vHeader[0].BorderPen = new Pen(Brushes.White, 1);
 			vHeader[0].DayNumber = "<<";
 
 			vHeader[1].Rectangle = new Rectangle(new Point(51, 0), new Size(pb_Agenda.Width - 102, vHeaderHeight));
+			vHeader[1].BorderPen.Dispose();
 			vHeader[1].BorderPen = new Pen(vHeader[1].BackColor, 1);
 			
 			vHeader[2].Rectangle = new Rectangle(new Point(pb_Agenda.Width - 51, 0), new Size(51, vHeaderHeight));
 			vHeader[2].BackColor = vHeader[1].BackColor;
 			vHeader[2].TextColor = TextColor;
+			vHeader[2].TextFont.Dispose();
 			vHeader[2].TextFont = new Font("Times new Roman", 15);
+			vHeader[2].BorderPen.Dispose();
 			vHeader[2].BorderPen = new Pen(vHeader[2].BackColor, 1);
 			vHeader[2].DayNumber = ">>";
 		}
@@ -744,7 +756,8 @@ namespace Components.Agenda.GUI
 				for(int i = 0; i < vHeaderDays.Length; i++)
 				{
 					// Header day borders follow the grid border color, each with its own new
-					// one-pixel pen.
+					// one-pixel pen; the old one is released.
+					vHeaderDays[i].BorderPen.Dispose();
 					vHeaderDays[i].BorderPen = new Pen(value);
 				}
 				Redraw();

@@ -133,9 +133,13 @@ namespace Components.Agenda.Management
 			// Zero-based day of the month, advanced once per cell from the first day onward, but
 			// only while a meeting list is set.
 			int vCounter = 0;		//Is the current day in Month
+			// Set again below only when the displayed month is the current one.
+			vTodayIndex = -1;
 			for (int i = 0; i < 42; i++)
 			{
 				if (vDays[i] == null) vDays[i] = new MonthRectangleInfo();
+				// The count of the month shown before is not kept.
+				vDays[i].Text = "";
 				if (i < vPosTodayInMonth)	//Before
 				{
 					vDays[i].DayNumber = "";
@@ -155,7 +159,8 @@ namespace Components.Agenda.Management
 						int _Counter = 0;
 						foreach (MeetingRow mr in vMeetingList)
 						{
-							if (mr.StartDate.Month == this.vDate.Month &&
+							if (mr.StartDate.Year == this.vDate.Year &&
+								mr.StartDate.Month == this.vDate.Month &&
 								mr.StartDate.Day == vCounter + 1) _Counter++;
 						}
 						if (_Counter != 0)
@@ -285,10 +290,12 @@ namespace Components.Agenda.Management
 			get { return vSurround.Color; }
 			set
 			{
-				// Each cell gets its own new Pen of this colour.
+				// Each cell gets its own new Pen of this colour; the old pens are released.
+				vSurround.Dispose();
 				vSurround = new Pen(value);
 				for (int i = 0; i < vDays.Length; i++)
 				{
+					vDays[i].BorderPen.Dispose();
 					vDays[i].BorderPen = new Pen(value);
 				}
 			}
@@ -323,8 +330,8 @@ namespace Components.Agenda.Management
 		{
 			get
 			{
-				if (vTodayIndex != -1) return false;
-				return true;
+				if (vTodayIndex != -1) return true;
+				return false;
 			}
 		}
 

@@ -101,8 +101,9 @@ namespace Components.Agenda.Management
                     if (i<vList.Count)
                     {
                         // Slots come from GetIndex, so a 09:45 start maps to slot 19, the same as
-                        // 09:30.
-                        if (GetIndex(vList[i].StartDate) == h)
+                        // 09:30. A meeting whose slot a shorter one before it already fills is
+                        // drawn there at the next slot's turn.
+                        if (GetIndex(vList[i].StartDate) <= h)
                         {
                             DateTime _StartDate = vList[i].StartDate;
                             DateTime _EndDate = vList[i].EndDate;
@@ -159,14 +160,14 @@ namespace Components.Agenda.Management
                                 for (int p = 0; p < HourCounter; p++)
                                 {
                                     bool BeginingFound = false;
-                                    for (int k = GetIndex(_StartDate); k < GetIndex(_EndDate); k++)
+                                    for (int k = GetIndex(_StartDate); k < GetEndIndex(_StartDate, _EndDate); k++)
                                     {
                                         DayRectangleInfo r = new DayRectangleInfo();
                                         // Columns split the width after the header evenly. With
                                         // width 450 and 2 meetings, each is (450 - 50) / 2 = 200
                                         // wide, at X = 50 and 250.
                                         r.Rectangle = new Rectangle(new Point(COLUMN_WIDTH + p * (((vSizeOfComponent.Width - COLUMN_WIDTH) / HourCounter)), k * HEADER_HEIGHT), new Size((vSizeOfComponent.Width - COLUMN_WIDTH) / HourCounter, HEADER_HEIGHT));
-                                        if (GetIndex(vList[i].StartDate) <= k && GetIndex(vList[i].EndDate) > k)
+                                        if (GetIndex(vList[i].StartDate) <= k && GetEndIndex(vList[i].StartDate, vList[i].EndDate) > k)
                                         {
                                             r.TextFont = vRdvTextFont;
                                             r.TextColor = vRdvTextColor;
@@ -179,7 +180,7 @@ namespace Components.Agenda.Management
                                                 BeginingFound = true;
                                                 r.Position = MeetingPosition.StartingMeeting;
                                             }
-                                            else if (k + 1 >= GetIndex(_EndDate))
+                                            else if (k + 1 >= GetEndIndex(vList[i].StartDate, vList[i].EndDate))
                                             {
                                                 r.Position = MeetingPosition.EndingMeeting;
                                             }
@@ -192,7 +193,7 @@ namespace Components.Agenda.Management
                                         else
                                         {
                                             r.TextFont = vNonRdvTextFont;
-                                            r.TextColor = vRdvTextColor;
+                                            r.TextColor = vNonRdvTextColor;
                                             r.BackColor = vNonRdvBackColor;
                                             r.Position = MeetingPosition.OutOfMeeting;
                                         }
@@ -203,23 +204,21 @@ namespace Components.Agenda.Management
                                 }
                                 // Skips past the group span; the loop's h++ then lands on the
                                 // first slot after it.
-                                h = GetIndex(_EndDate) - 1;
+                                h = GetEndIndex(_StartDate, _EndDate) - 1;
                                 continue;
                             }
                             else
                             {
                                 int counter = GetIndex(vList[i].StartDate);
                                 bool BeginingFound = false;
-                                while (counter < GetIndex(vList[i].EndDate))
+                                while (counter < GetEndIndex(vList[i].StartDate, vList[i].EndDate))
                                 {
                                     DayRectangleInfo r = new DayRectangleInfo();
                                     r.TextFont = vRdvTextFont;
                                     r.TextColor = vRdvTextColor;
                                     r.BackColor = vFirstMeetingFadeColor;
                                     r.BackColor2 = vSecondMeetingFadeColor;
-                                    // Width subtracts vColumns, not COLUMN_WIDTH, unlike the free
-                                    // cells.
-                                    r.Rectangle = new Rectangle(new Point(COLUMN_WIDTH, counter * HEADER_HEIGHT), new Size(vSizeOfComponent.Width - vColumns, HEADER_HEIGHT));
+                                    r.Rectangle = new Rectangle(new Point(COLUMN_WIDTH, counter * HEADER_HEIGHT), new Size(vSizeOfComponent.Width - COLUMN_WIDTH, HEADER_HEIGHT));
                                     r.IDMeeting = vList[i].IDMeeting;
                                     if (!BeginingFound)
                                     {
@@ -227,7 +226,7 @@ namespace Components.Agenda.Management
                                         r.Position = MeetingPosition.StartingMeeting;
                                         BeginingFound = true;
                                     }
-                                    else if (counter + 1 >= GetIndex(vList[i].EndDate))
+                                    else if (counter + 1 >= GetEndIndex(vList[i].StartDate, vList[i].EndDate))
                                     {
                                         r.Position = MeetingPosition.EndingMeeting;
                                     }
@@ -365,6 +364,16 @@ namespace Components.Agenda.Management
             int res = _dt.Hour*2;
             res += _dt.Minute/Minutes;
             return res;   
+        }
+        /// <summary>
+        /// Slot after a meeting's last one: at least one past its start, so a meeting shorter than
+        /// a slot still fills one, and the day's end for a meeting that ends on a later day.
+        /// </summary>
+        protected int GetEndIndex(DateTime _Start, DateTime _End)
+        {
+            if (_End.Date > _Start.Date)
+                return DAYS_PARTS;
+            return Math.Max(GetIndex(_End), GetIndex(_Start) + 1);
         }
         /// <summary>
         /// Counts neighbouring pairs in list order that overlap or touch, plus one. Only adjacent

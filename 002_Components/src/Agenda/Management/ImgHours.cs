@@ -31,6 +31,9 @@ namespace Components.Agenda.Management
         /// </summary>
         public void Draw()
         {
+            // The image drawn before is released.
+            if (vImage != null)
+                vImage.Dispose();
             vImage = new System.Drawing.Bitmap(this.SizeOfComponent.Width, this.Height);
 
             Graphics g = Graphics.FromImage(vImage);
@@ -41,25 +44,27 @@ namespace Components.Agenda.Management
                 // with a solid fill below.
                 System.Drawing.Drawing2D.LinearGradientBrush l = new System.Drawing.Drawing2D.LinearGradientBrush(r.Rectangle, r.BackColor, r.BackColor2, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                 g.FillRectangle(l, r.Rectangle);
+                l.Dispose();
                 switch (r.Position)
                 {
                     case MeetingPosition.StartingMeeting://rendez-vous qui commence
                         // The start line runs a full component width past the cell's left edge,
                         // across any neighbouring columns.
-                        g.DrawLine(new Pen(Color.Black), r.Rectangle.Location, new Point(r.Rectangle.Location.X + this.SizeOfComponent.Width, r.Rectangle.Location.Y)); //Ligne de début
-                        g.DrawString(r.Text, r.TextFont, new SolidBrush(r.TextColor), (PointF)r.Rectangle.Location);
+                        g.DrawLine(Pens.Black, r.Rectangle.Location, new Point(r.Rectangle.Location.X + this.SizeOfComponent.Width, r.Rectangle.Location.Y)); //Ligne de début
+                        using (SolidBrush b = new SolidBrush(r.TextColor)) g.DrawString(r.Text, r.TextFont, b, (PointF)r.Rectangle.Location);
                         break;
                     case MeetingPosition.EndingMeeting://rendez-vous qui fini
-                        g.DrawLine(new Pen(Color.Black), new Point(r.Rectangle.X, r.Rectangle.Y + this.HeaderHeight), new Point(r.Rectangle.X - 1 + r.Rectangle.Width, r.Rectangle.Y + this.HeaderHeight));
+                        g.DrawLine(Pens.Black, new Point(r.Rectangle.X, r.Rectangle.Y + this.HeaderHeight), new Point(r.Rectangle.X - 1 + r.Rectangle.Width, r.Rectangle.Y + this.HeaderHeight));
                         break;
                     case MeetingPosition.OutOfMeeting://hors rendez-vous
-                        g.FillRectangle(new SolidBrush(r.BackColor), r.Rectangle);
+                        using (SolidBrush b = new SolidBrush(r.BackColor)) g.FillRectangle(b, r.Rectangle);
                         g.DrawLine(r.BorderPen, r.Rectangle.Location, new Point(r.Rectangle.Location.X + r.Rectangle.Width, r.Rectangle.Location.Y));//Ligne de début
                         g.DrawLine(r.BorderPen, new Point(r.Rectangle.X, r.Rectangle.Y + this.HeaderHeight), new Point(r.Rectangle.X - 1 + r.Rectangle.Width, r.Rectangle.Y + this.HeaderHeight)); //Ligne de fin
-                        g.DrawString(r.Text, r.TextFont, new SolidBrush(r.TextColor), (PointF)r.Rectangle.Location); //Texte
+                        using (SolidBrush b = new SolidBrush(r.TextColor)) g.DrawString(r.Text, r.TextFont, b, (PointF)r.Rectangle.Location); //Texte
                         break;
                 }
             }
+            g.Dispose();
         }
 
         public Bitmap Image

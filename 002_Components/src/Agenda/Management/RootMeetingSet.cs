@@ -216,7 +216,7 @@ namespace Components.Agenda.Management
 			MeetingRow temp;
 			for (int i = n - 1; i >= 1; i--)
 			{
-				for (int j = i; j <= i; j++)
+				for (int j = 1; j <= i; j++)
 				{
 					if (vMeetingList[j - 1].StartDate > vMeetingList[j].StartDate)
 					{

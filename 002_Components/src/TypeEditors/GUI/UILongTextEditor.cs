@@ -49,6 +49,7 @@ namespace Components.TypeEditors.GUI
 					DialogResult result = longTextEditor.ShowDialog();
 					if (result == DialogResult.OK)
 						value = longTextEditor.SelectedText;
+					longTextEditor.Dispose();
 				}
 			}
 			return value;
