@@ -457,8 +457,8 @@ namespace PhoenixCards.GUI
                 DateTime updated = DateTime.Now;
                 cmd.Parameters.Add("_MAJ", OleDbType.Date).Value = updated;
                 con.Open();
-                cmd.ExecuteNonQuery();
-                con.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { con.Close(); }
                 vPatientManager.LastUpdate = updated;
                 return true;
             }

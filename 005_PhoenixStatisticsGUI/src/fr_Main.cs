@@ -131,7 +131,7 @@ namespace PhoenixStatistics.GUI
 			// Colors
 			Color[] vColors = new Color[12] { Color.SkyBlue, Color.SlateBlue, Color.SlateGray, 
         		Color.YellowGreen, Color.SpringGreen, Color.SteelBlue, Color.Tan, Color.Teal,
-        		Color.Thistle, Color.Tomato, Color.Transparent, Color.Turquoise};
+        		Color.Thistle, Color.Tomato, Color.Violet, Color.Turquoise};
 			
 			// Add curve
 			for (int i = 0; i < 12; ++i)

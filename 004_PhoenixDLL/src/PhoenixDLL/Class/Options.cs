@@ -847,11 +847,10 @@ namespace PhoenixDLL.Class
             DataBase.Open();
 
             // The cast to int assumes the procedure returns exactly one Int32 value; another type
-            // throws InvalidCastException.
-            int Retour = (int)CountFicheSupp.ExecuteScalar();
-
-            // Close is skipped if ExecuteScalar throws, which leaves the connection open.
-            DataBase.Close();
+            // throws InvalidCastException. The connection is closed either way.
+            int Retour;
+            try { Retour = (int)CountFicheSupp.ExecuteScalar(); }
+            finally { DataBase.Close(); }
 
             return Retour;
         }
@@ -903,10 +902,9 @@ namespace PhoenixDLL.Class
                     DataBase.Open();
 
                     // Clears the rows with no transaction and no return check; what is removed
-                    // depends only on the stored procedure.
-                    CountFicheSupp.ExecuteNonQuery();
-
-                    DataBase.Close();
+                    // depends only on the stored procedure. The connection is closed either way.
+                    try { CountFicheSupp.ExecuteNonQuery(); }
+                    finally { DataBase.Close(); }
                 }
             }
         }

@@ -48,6 +48,7 @@ namespace PhoenixDLL.RegistryConfiguration
                 string OptionsFile = AppPath + @"\Options.srz";
 
                 RKey.SetValue("Options", AppPath + @"\Options.srz");
+                RKey.Close();
 
                 return OptionsFile;
             }
@@ -59,6 +60,7 @@ namespace PhoenixDLL.RegistryConfiguration
                     RKey.SetValue("Options", Utils.Misc.ApplicationPath.CommandPath + @"\Options.srz");
                     OptionsFile = Utils.Misc.ApplicationPath.CommandPath + @"\Options.srz";
                 }
+                RKey.Close();
 
                 return OptionsFile;
             }
@@ -128,12 +130,12 @@ namespace PhoenixDLL.RegistryConfiguration
         public PhoenixSuite PhoenixSuite
         {
             get { return vPhoenixSuite; }
-            // This setter does not reopen RKey, so the key opened for the previous suite is still
-            // the one used.
+            // The key of the new suite is opened, as the constructor does.
             set
             {
                 vPhoenixSuite = value;
                 FullPath = RegistryPath + value;
+                RKey = Registry.CurrentUser.OpenSubKey(FullPath, true);
             }
         }
     }
