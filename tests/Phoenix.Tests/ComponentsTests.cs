@@ -285,6 +285,8 @@ namespace Phoenix.Tests
 
             SplashBar.ShowSplash(3, 0, 1);
             SplashBar splash = (SplashBar)reference.GetValue(null);
+            // The bar is made on the splash thread before ShowSplash returns, so Invoke goes there.
+            Assert.True(((ProgressBar)TestEnv.Private(splash, "pb_ProgessBar")).InvokeRequired);
             // Straight after ShowSplash, as Program.Main does: the steps must reach the bar.
             SplashBar.PerformStep();
             SplashBar.PerformStep();

@@ -70,10 +70,11 @@ namespace Components.SplashBar
                 if (Ref == null || Ref.IsDisposed)
                     Ref = new SplashBar(_Maximum,_Minimum,_Step);
                 // The form runs on a new thread. PerformStep and CloseSplash reach the form through
-                // Invoke, which needs its handle, so the caller returns once the handle exists.
+                // Invoke, which runs on that thread only once the bar's handle has been made there,
+                // so the caller returns then.
                 ThreadFrameLauncher = new Thread(new ThreadStart(SplashBar.ThreadMethod));
                 ThreadFrameLauncher.Start();
-                while (!Ref.IsHandleCreated && ThreadFrameLauncher.IsAlive)
+                while (!Ref.pb_ProgessBar.InvokeRequired && ThreadFrameLauncher.IsAlive)
                     Thread.Sleep(10);
             }
             catch (Exception e)
