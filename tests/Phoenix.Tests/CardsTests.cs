@@ -10,8 +10,8 @@ using Xunit;
 namespace Phoenix.Tests
 {
     /// <summary>
-    /// The jobs of the medical cards module (issue 4), driven through fr_Main's menu handlers and
-    /// the 004 dialogs they open.
+    /// The jobs of the medical cards module, driven through fr_Main's menu handlers and the
+    /// PhoenixDLL dialogs they open.
     /// </summary>
     public class CardsTests
     {

@@ -16,7 +16,7 @@ using Xunit;
 namespace Phoenix.Tests
 {
     /// <summary>
-    /// Issue 2: the Components library (002) and Utils, through the controls' own handlers.
+    /// The Components library and Utils, through the controls' own handlers.
     /// </summary>
     public class ComponentsTests
     {

@@ -17,7 +17,7 @@ using Xunit;
 namespace Phoenix.Tests
 {
     /// <summary>
-    /// Issue 3: the data layer (options, registry, meetings, managers, 005's query) over the
+    /// The data layer (options, registry, meetings, managers, the statistics query) over the
     /// database stand-in.
     /// </summary>
     public class DataTests
@@ -287,7 +287,7 @@ namespace Phoenix.Tests
         {
             string db = TestEnv.NewDatabase("INSERT INTO Patient (Nom, DateNaissance) VALUES ('Avant', '1923-12-31 23:00:00'), " +
                 "('Pile', '1924-01-01 00:00:00'), ('Ancien', '1900-02-02 00:00:00'), ('Jeune', '1980-06-15 00:00:00'), ('Inconnu', NULL);");
-            // As 005's RefreshOlderThan builds it, for an age that gives 1 January 1924.
+            // As the statistics' RefreshOlderThan builds it, for an age that gives 1 January 1924.
             int age = DateTime.Today.Year - 1924;
             DateTime date = new DateTime(DateTime.Today.Year - age, 1, 1);
             string request = "SELECT * FROM Patient WHERE DateNaissance < FORMAT(\"" + date.ToString("d") + "\",\"dd/mm/yyyy\")";

@@ -13,7 +13,7 @@ using ZedGraph;
 namespace Phoenix.Tests
 {
     /// <summary>
-    /// The statistics module (issue 5), opened as the Commander hands it over: a StatManager
+    /// The statistics module, opened as the Commander hands it over: a StatManager
     /// calculated on a filled database, then fr_Main shown.
     /// </summary>
     public class StatisticsTests
