@@ -355,7 +355,7 @@ namespace Components.Agenda.Management
 		{
 			// Returns this instance, so two enumerations at once share one position.
 			vEnumerator = -1;
-			return (IEnumerator)this;
+			return this;
 		}
 
 		/// <summary>

@@ -51,7 +51,7 @@ namespace Components.Agenda.Management
                         // The start line runs a full component width past the cell's left edge,
                         // across any neighbouring columns.
                         g.DrawLine(Pens.Black, r.Rectangle.Location, new Point(r.Rectangle.Location.X + this.SizeOfComponent.Width, r.Rectangle.Location.Y)); //Ligne de début
-                        using (SolidBrush b = new SolidBrush(r.TextColor)) g.DrawString(r.Text, r.TextFont, b, (PointF)r.Rectangle.Location);
+                        using (SolidBrush b = new SolidBrush(r.TextColor)) g.DrawString(r.Text, r.TextFont, b, r.Rectangle.Location);
                         break;
                     case MeetingPosition.EndingMeeting://rendez-vous qui fini
                         g.DrawLine(Pens.Black, new Point(r.Rectangle.X, r.Rectangle.Y + this.HeaderHeight), new Point(r.Rectangle.X - 1 + r.Rectangle.Width, r.Rectangle.Y + this.HeaderHeight));
@@ -60,7 +60,7 @@ namespace Components.Agenda.Management
                         using (SolidBrush b = new SolidBrush(r.BackColor)) g.FillRectangle(b, r.Rectangle);
                         g.DrawLine(r.BorderPen, r.Rectangle.Location, new Point(r.Rectangle.Location.X + r.Rectangle.Width, r.Rectangle.Location.Y));//Ligne de début
                         g.DrawLine(r.BorderPen, new Point(r.Rectangle.X, r.Rectangle.Y + this.HeaderHeight), new Point(r.Rectangle.X - 1 + r.Rectangle.Width, r.Rectangle.Y + this.HeaderHeight)); //Ligne de fin
-                        using (SolidBrush b = new SolidBrush(r.TextColor)) g.DrawString(r.Text, r.TextFont, b, (PointF)r.Rectangle.Location); //Texte
+                        using (SolidBrush b = new SolidBrush(r.TextColor)) g.DrawString(r.Text, r.TextFont, b, r.Rectangle.Location); //Texte
                         break;
                 }
             }

@@ -281,7 +281,7 @@ namespace Components.Agenda.Management
 		public IEnumerator GetEnumerator()
 		{
 			Index = -1;
-			return (IEnumerator) this;
+			return this;
 		}
 		/// <summary>
 		/// Returns the internal list itself, so changes made through it change this set.
