@@ -842,8 +842,6 @@ namespace PhoenixDLL.Class
 
             CountFicheSupp.CommandType = CommandType.StoredProcedure;
 
-            OleDbDataAdapter CountFicheSuppDataAdapter = new OleDbDataAdapter(CountFicheSupp);
-
             DataBase.Open();
 
             // The cast to int assumes the procedure returns exactly one Int32 value; another type
@@ -896,8 +894,6 @@ namespace PhoenixDLL.Class
                     }
 
                     CountFicheSupp.CommandType = CommandType.StoredProcedure;
-
-                    OleDbDataAdapter CountFicheSuppDataAdapter = new OleDbDataAdapter(CountFicheSupp);
 
                     DataBase.Open();
 

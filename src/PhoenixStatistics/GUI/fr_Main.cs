@@ -177,21 +177,13 @@ namespace PhoenixStatistics.GUI
             // zero.
             if (this.vStatManager.CountAll != 0)
             {
-                GraphPane myMasterPane = this.zgc_Sex.GraphPane;
                 // Both shares are taken against CountAll, so they add up to 100 only when every
                 // patient is counted as a man or a woman. For example, 30 men out of 120 patients
                 // gives 25.00%.
                 float first = ((float)this.vStatManager.CountMen / this.vStatManager.CountAll) * 100;
                 float second = ((float)this.vStatManager.CountWomen / this.vStatManager.CountAll) * 100;
-                string myName = this.vStatManager.CountAll + " patients (" + this.vStatManager.CountMen + " homme et " + this.vStatManager.CountWomen + " femmes).";
-                myMasterPane.AddPieSlice(first, Color.Blue, Color.White, 45f, .1, "Hommes ( " + this.vStatManager.CountMen + " - " + first.ToString("0.00") + "%)");
-                myMasterPane.AddPieSlice(second, Color.Pink, Color.White, 45f, .1, "Femmes ( " + this.vStatManager.CountWomen + " - " + second.ToString("0.00") + "%)");
-                CurveList curves = myMasterPane.CurveList;
-                double total = 0;
-                for (int x = 0; x < curves.Count; x++)
-                {
-                    total += ((PieItem)curves[x]).Value;
-                }
+                vPane.AddPieSlice(first, Color.Blue, Color.White, 45f, .1, "Hommes ( " + this.vStatManager.CountMen + " - " + first.ToString("0.00") + "%)");
+                vPane.AddPieSlice(second, Color.Pink, Color.White, 45f, .1, "Femmes ( " + this.vStatManager.CountWomen + " - " + second.ToString("0.00") + "%)");
                 this.zgc_Sex.AxisChange();
                 this.zgc_Sex.Invalidate();
             }

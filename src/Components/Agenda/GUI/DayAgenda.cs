@@ -371,13 +371,11 @@ namespace Components.Agenda.GUI
 			int z;
 			// AutoScrollPosition is negative when scrolled, so the offsets are taken as absolute
 			// values before being moved.
-			Point pnt = AutoScrollPosition;
-			x = Math.Abs(pnt.X);
+			x = Math.Abs(AutoScrollPosition.X);
 			y = Math.Abs(AutoScrollPosition.Y);
-			Size clientSize = this.pb_Day.Size;
 			// z is how far pb_Day extends past the control, which is the largest usable offset.
 			// With pb_Day 1200 high and the control 433, z is 768.
-			z = clientSize.Height - this.Size.Height+1;
+			z = this.pb_Day.Height - this.Size.Height+1;
 			// A positive value scrolls up by 25 pixels. Zero or a negative value scrolls down by
 			// 25.
 			if (_MoveLines > 0)
