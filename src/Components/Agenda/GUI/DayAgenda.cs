@@ -146,10 +146,10 @@ namespace Components.Agenda.GUI
 						case Management.ScrollDirection.Up:
 							// The clip moves by 25 pixels, the same step Wheel adds to or removes
 							// from the offset.
-							g.TranslateClip(0, -25);
+							g.TranslateClip(0, -vHours.HeaderHeight);
 							break;
 						case Management.ScrollDirection.Down:
-							g.TranslateClip(0, 25);
+							g.TranslateClip(0, vHours.HeaderHeight);
 							break;
 					}
 				}
@@ -381,12 +381,12 @@ namespace Components.Agenda.GUI
 			if (_MoveLines > 0)
 			{
 				this.vScrollDirection = Management.ScrollDirection.Up;
-				y -= 25;
+				y -= vHours.HeaderHeight;
 			}
 			else
 			{
 				this.vScrollDirection = Management.ScrollDirection.Down;
-				y += 25;
+				y += vHours.HeaderHeight;
 			}
 
 			// An offset outside the bounds is ignored, not clamped, so near either end a notch may
@@ -411,9 +411,9 @@ namespace Components.Agenda.GUI
 			int mot = vFirstHourToDisplay.Hour * 60 + vFirstHourToDisplay.Minute;
 			int i = mot / TimeOfMeeting;
 			// A day holds 48 slots of TimeOfMeeting minutes.
-			if (i <= 48)
+			if (i <= Hours.DAYS_PARTS)
 			{
-				vAutoScrollPosition = new Point(vAutoScrollPosition.X, i * 25);
+				vAutoScrollPosition = new Point(vAutoScrollPosition.X, i * vHours.HeaderHeight);
 				vScrolled = true;
 				vScrollType = Management.ScrollType.ProgrammingScroll;
 				this.Refresh();
@@ -457,7 +457,7 @@ namespace Components.Agenda.GUI
 				// 24 hours over 48 slots is 0.5 hour, or 30 minutes. The guard keeps the result at
 				// least 1, so DisplayFirstHour never divides by zero.
 				float cote = 24;
-				cote /= 48;	// on obtient les heures en float
+				cote /= Hours.DAYS_PARTS;	// on obtient les heures en float
 				cote *= 60; // on convertit en minutes
 				if (cote == 0)
 					cote = 1;
