@@ -408,8 +408,8 @@ namespace Components.Agenda.GUI
 		{
 			// Minutes since midnight divided by the slot length give the slot. 8:30 is 510 / 30 =
 			// 17, scrolled to 17 * 25 = 425 pixels.
-			int mot = vFirstHourToDisplay.Hour * 60 + vFirstHourToDisplay.Minute;
-			int i = mot / TimeOfMeeting;
+			int minutes = vFirstHourToDisplay.Hour * 60 + vFirstHourToDisplay.Minute;
+			int i = minutes / TimeOfMeeting;
 			// A day holds 48 slots of TimeOfMeeting minutes.
 			if (i <= Hours.DAYS_PARTS)
 			{

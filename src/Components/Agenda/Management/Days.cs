@@ -125,11 +125,11 @@ namespace Components.Agenda.Management
 			// DayOfWeek counts from Sunday = 0, so subtracting one gives a Monday-first column and
 			// Sunday wraps to 6. A month starting on Wednesday gives 2: cells 0 and 1 fall before
 			// it.
-			int vPosTodayInMonth = (int)vFirstDayInMonth.DayOfWeek - 1;
-			if (vPosTodayInMonth == -1) vPosTodayInMonth = 6; //Dirty code
+			int vPosFirstDayInMonth = (int)vFirstDayInMonth.DayOfWeek - 1;
+			if (vPosFirstDayInMonth == -1) vPosFirstDayInMonth = 6; //Dirty code
 
 			//Puts in all dirty
-			int vPosLastToday = Utils.Misc.Month.GetDaysInMonth(vDate.Year, vDate.Month) - 1;
+			int vPosLastDayInMonth = Utils.Misc.Month.GetDaysInMonth(vDate.Year, vDate.Month) - 1;
 			// Zero-based day of the month, advanced once per cell from the first day onward, but
 			// only while a meeting list is set.
 			int vCounter = 0;		//Is the current day in Month
@@ -140,7 +140,7 @@ namespace Components.Agenda.Management
 				if (vDays[i] == null) vDays[i] = new MonthRectangleInfo();
 				// The count of the month shown before is not kept.
 				vDays[i].Text = "";
-				if (i < vPosTodayInMonth)	//Before
+				if (i < vPosFirstDayInMonth)	//Before
 				{
 					vDays[i].DayNumber = "";
 					vDays[i].BackColor = vColorNonMonthBack;
@@ -149,7 +149,7 @@ namespace Components.Agenda.Management
 				else		//In or After
 				{
 					// With an offset of 2, cell 2 shows "1" and cell 3 shows "2".
-					vDays[i].DayNumber = ((i + 1) - vPosTodayInMonth).ToString ();
+					vDays[i].DayNumber = ((i + 1) - vPosFirstDayInMonth).ToString ();
 					vDays[i].BackColor = vColorBack;
 					vDays[i].Position = CasePositionInMonth.InMonth;
 
@@ -172,7 +172,7 @@ namespace Components.Agenda.Management
 				}
 				// Overrides the in-month values set above. For a 30-day month with offset 2, cell
 				// 32 (32 - 2 = 30 > 29) is the first one after the month.
-				if ((i - vPosTodayInMonth) > vPosLastToday)		//After
+				if ((i - vPosFirstDayInMonth) > vPosLastDayInMonth)		//After
 				{
 					vDays[i].DayNumber = "";
 					vDays[i].BackColor = vColorNonMonthBack;
@@ -181,7 +181,7 @@ namespace Components.Agenda.Management
 				// Applied last so that today's colour wins over the back colour set above.
 				if (vDate.Month == DateTime.Today.Month && vDate.Year == DateTime.Today.Year)
 				{
-					if (((i - vPosTodayInMonth) + 1) == DateTime.Today.Day)
+					if (((i - vPosFirstDayInMonth) + 1) == DateTime.Today.Day)
 					{
 						vDays[i].BackColor = vTodayBackColor;
 						vTodayIndex = i;

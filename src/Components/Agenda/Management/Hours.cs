@@ -416,7 +416,7 @@ namespace Components.Agenda.Management
 
         #endregion
 
-        #region Getters SetterssetAc
+        #region Getters Setters
 
         public int Height
         {
