@@ -7,7 +7,7 @@ using Components.Agenda.Management;
 using Menu         = PhoenixCommander.GUI.fr_Main;
 using Option       = PhoenixDLL.GUI.fr_Options;
 using StatManager  = PhoenixStatistics.Class.StatManager;
-using MySetC       = PhoenixDLL.Class.MeetingSet;
+using MeetingSet   = PhoenixDLL.Class.MeetingSet;
 using MsgBox       = System.Windows.Forms.MessageBox;
 using PhoenixSuite = PhoenixDLL.Class.PhoenixSuite;
 namespace PhoenixCommander
@@ -22,7 +22,7 @@ namespace PhoenixCommander
         {
             // Created outside the try blocks so the database path set in either branch of the
             // first block reaches the second.
-            MySetC     vMeetingSet = new MySetC();
+            MeetingSet  vMeetingSet = new MeetingSet();
             StatManager vStatManager = new StatManager();
 
             try
@@ -43,9 +43,9 @@ namespace PhoenixCommander
                 MsgBox.Show("La base de données n'a pas été trouvée. Veuillez indiquer son emplacement...", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 System.Windows.Forms.OpenFileDialog vOpenFile = new OpenFileDialog();
                 vOpenFile.Title            = "Sélection de la base de données...";
-                DialogResult vPath = vOpenFile.ShowDialog();
+                DialogResult vResult = vOpenFile.ShowDialog();
 
-                if (vPath == DialogResult.OK)
+                if (vResult == DialogResult.OK)
                 {
                     PhoenixDLL.Class.Options.GetInstance().Path = vOpenFile.FileName;
                     vMeetingSet.Path = PhoenixDLL.Class.Options.Instance.Path;

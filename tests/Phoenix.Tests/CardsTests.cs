@@ -131,7 +131,7 @@ namespace Phoenix.Tests
                     Later(p => { Press(p, "btn_Doctor"); Press(p, "btn_Mutuelle");
                         Fill("tb_Name", "Martin", "tb_Surname", "Paul", "dtp_BirthDate", "1980-01-02", "rb_Man", "")(p); }),
                     Pick("Luc Martin"),
-                    Later(s => { Press(s, "btn_AddReputation"); Press(s, "btn_OK"); }),
+                    Later(s => { Press(s, "btn_AddMutuelle"); Press(s, "btn_OK"); }),
                     Fill("tb_Name", "MGEN"));
                 Assert.Equal("Martin|Paul|1980-01-02|H|2|1|0", TestEnv.Sqlite(db,
                     "SELECT Nom||'|'||Prenom||'|'||substr(DateNaissance, 1, 10)||'|'||Sexe||'|'||ID_Medecin||'|'||ID_Mutuelle||'|'||ID_Reputation FROM Patient WHERE ID_Patient = 2;"));

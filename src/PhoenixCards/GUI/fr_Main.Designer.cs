@@ -925,7 +925,7 @@ namespace PhoenixCards.GUI
             this.MinimumSize = new System.Drawing.Size(650, 484);
             this.Name = "fr_Main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = vFrameTxr;
+            this.Text = vFrameText;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Event_FormClosing);
             this.ms_Menu.ResumeLayout(false);
             this.ms_Menu.PerformLayout();

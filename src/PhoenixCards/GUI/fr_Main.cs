@@ -35,7 +35,7 @@ namespace PhoenixCards.GUI
         private string vConStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\"";
         private string vPath = Options.GetInstance().Path;
         private Options opt = Options.GetInstance();
-        private const string vFrameTxr = "Phoenix - Pata";
+        private const string vFrameText = "Phoenix - Pata";
         private List<TabPage> vTabPage = new List<TabPage>();
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace PhoenixCards.GUI
         private void MenuClick_ModMutuelle(object sender, EventArgs e)
         {
             fr_MutuelleSeeker frMutuelle = new fr_MutuelleSeeker();
-            frMutuelle.btn_AddReputation.Visible = false;
+            frMutuelle.btn_AddMutuelle.Visible = false;
             DialogResult dr = frMutuelle.ShowDialog();
             if (dr == DialogResult.OK)
             {
@@ -514,9 +514,9 @@ namespace PhoenixCards.GUI
         }
         private void MenuClick_Honoraire(object sender, EventArgs e)
         {
-            fr_MutuelleSeeker frOptionSeeker = new fr_MutuelleSeeker();
-            DialogResult dr = frOptionSeeker.ShowDialog();
-            if (dr == DialogResult.OK) { MessageBox.Show(frOptionSeeker.SelectedItem.ToString()); }
+            fr_MutuelleSeeker frMutuelleSeeker = new fr_MutuelleSeeker();
+            DialogResult dr = frMutuelleSeeker.ShowDialog();
+            if (dr == DialogResult.OK) { MessageBox.Show(frMutuelleSeeker.SelectedItem.ToString()); }
         }
         private void MenuClick_Photos(object sender, EventArgs e)
         {

@@ -157,7 +157,7 @@ namespace PhoenixDLL.Class
 
         /// <summary>
         /// Returns the shared instance, loading it on the first call from the file named by
-        /// RegistryManager.Option. A missing file gives a fresh instance bound to that path; any
+        /// RegistryManager.GetOptionsPath. A missing file gives a fresh instance bound to that path; any
         /// other load error gives one bound to Options.srz beside the executable.
         /// </summary>
         public static Options GetInstance()
@@ -873,33 +873,33 @@ namespace PhoenixDLL.Class
 
                     OleDbConnection DataBase = new OleDbConnection(ConnectionString);
 
-                    OleDbCommand CountFicheSupp;
+                    OleDbCommand ClearFicheSupp;
                     switch (_CardNumber)
                     {
                         case 1:
-                            CountFicheSupp = new OleDbCommand("CLEAR_FicheSupp1", DataBase);
+                            ClearFicheSupp = new OleDbCommand("CLEAR_FicheSupp1", DataBase);
                             break;
                         case 2:
-                            CountFicheSupp = new OleDbCommand("CLEAR_FicheSupp2", DataBase);
+                            ClearFicheSupp = new OleDbCommand("CLEAR_FicheSupp2", DataBase);
                             break;
                         case 3:
-                            CountFicheSupp = new OleDbCommand("CLEAR_FicheSupp3", DataBase);
+                            ClearFicheSupp = new OleDbCommand("CLEAR_FicheSupp3", DataBase);
                             break;
                         case 4:
-                            CountFicheSupp = new OleDbCommand("CLEAR_FicheSupp4", DataBase);
+                            ClearFicheSupp = new OleDbCommand("CLEAR_FicheSupp4", DataBase);
                             break;
                         default:
                             throw new ArgumentException(
                                 "Veuillez choisir un nombre entre 1 et 4 inclus", "_CardNumber");
                     }
 
-                    CountFicheSupp.CommandType = CommandType.StoredProcedure;
+                    ClearFicheSupp.CommandType = CommandType.StoredProcedure;
 
                     DataBase.Open();
 
                     // Clears the rows with no transaction and no return check; what is removed
                     // depends only on the stored procedure. The connection is closed either way.
-                    try { CountFicheSupp.ExecuteNonQuery(); }
+                    try { ClearFicheSupp.ExecuteNonQuery(); }
                     finally { DataBase.Close(); }
                 }
             }

@@ -17,23 +17,23 @@ namespace PhoenixDLL.GUI.Seekers
 
         private void InitializeComponent()
         {
-            this.btn_AddReputation = new System.Windows.Forms.Button();
+            this.btn_AddMutuelle = new System.Windows.Forms.Button();
             this.flp_Buttons.SuspendLayout();
             this.SuspendLayout();
             // 
-            // btn_AddReputation
+            // btn_AddMutuelle
             // 
-            this.btn_AddReputation.AutoSize = true;
-            this.btn_AddReputation.MinimumSize = new System.Drawing.Size(90, 26);
-            this.btn_AddReputation.Name = "btn_AddReputation";
-            this.btn_AddReputation.TabIndex = 2;
-            this.btn_AddReputation.Text = "Ajouter...";
-            this.btn_AddReputation.UseVisualStyleBackColor = true;
-            this.btn_AddReputation.Click += new System.EventHandler(this.Click_Add);
+            this.btn_AddMutuelle.AutoSize = true;
+            this.btn_AddMutuelle.MinimumSize = new System.Drawing.Size(90, 26);
+            this.btn_AddMutuelle.Name = "btn_AddMutuelle";
+            this.btn_AddMutuelle.TabIndex = 2;
+            this.btn_AddMutuelle.Text = "Ajouter...";
+            this.btn_AddMutuelle.UseVisualStyleBackColor = true;
+            this.btn_AddMutuelle.Click += new System.EventHandler(this.Click_Add);
             // 
             // flp_Buttons
             // 
-            this.flp_Buttons.Controls.Add(this.btn_AddReputation);
+            this.flp_Buttons.Controls.Add(this.btn_AddMutuelle);
             // 
             // fr_MutuelleSeeker
             // 
@@ -46,6 +46,6 @@ namespace PhoenixDLL.GUI.Seekers
 
         #endregion
 
-        public System.Windows.Forms.Button btn_AddReputation;
+        public System.Windows.Forms.Button btn_AddMutuelle;
     }
 }
