@@ -1,11 +1,11 @@
 namespace PhoenixCommander.Properties {
     /// <summary>
-    ///   Une classe de ressource fortement typ?e destin?e, entre autres, ? la consultation des cha?nes localis?es.
+    ///   Une classe de ressource fortement typée destinée, entre autres, à la consultation des chaînes localisées.
     /// </summary>
-    // Cette classe a ?t? g?n?r?e automatiquement par la classe StronglyTypedResourceBuilder
+    // Cette classe a été générée automatiquement par la classe StronglyTypedResourceBuilder
     // via un outil tel que ResGen ou Visual Studio.
-    // Pour ajouter ou supprimer un membre, modifiez votre fichier .ResX, puis r?exécutez ResGen
-    // avec l'option /str ou red?marrez VS.
+    // Pour ajouter ou supprimer un membre, modifiez votre fichier .ResX, puis réexécutez ResGen
+    // avec l'option /str ou redémarrez VS.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -20,7 +20,7 @@ namespace PhoenixCommander.Properties {
         }
         
         /// <summary>
-        ///   Retourne l'instance ResourceManager mise en cache utilis?e par cette classe.
+        ///   Retourne l'instance ResourceManager mise en cache utilisée par cette classe.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
@@ -34,8 +34,8 @@ namespace PhoenixCommander.Properties {
         }
         
         /// <summary>
-        ///   Remplace la propri?t? CurrentUICulture du thread actuel pour toutes
-        ///   les recherches de ressources ? l'aide de cette classe de ressource fortement typ?e.
+        ///   Remplace la propriété CurrentUICulture du thread actuel pour toutes
+        ///   les recherches de ressources à l'aide de cette classe de ressource fortement typée.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
