@@ -10,7 +10,7 @@ using Xunit;
 namespace Phoenix.Tests
 {
     /// <summary>
-    /// The jobs of the medical cards module, driven through fr_Main's menu handlers and the
+    /// The medical cards module, driven through fr_Main's menu handlers and the
     /// PhoenixDLL dialogs they open.
     /// </summary>
     public class CardsTests
